@@ -25,7 +25,7 @@ namespace CYDAREL.Basic.Extensions
         public static T GetSafeValue<T>(this string o, int index, string split = ",")
         {
             if (o == null) return default(T);
-            var arr = o.Split(split);
+            var arr = o.Split(new[] { split }, StringSplitOptions.None);
 
             if (arr.Count() > index)
             {

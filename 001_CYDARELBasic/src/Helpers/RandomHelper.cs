@@ -14,7 +14,7 @@ namespace CYDAREL.Basic.Helpers
             var code = new StringBuilder(); //因为生成的是字符串。 字符是不可变的
             for (var i = 0; i < length; i++)
             {
-                code.Append(codeSerial.Substring(RandomNumberGenerator.GetInt32(0, codeSerial.Length), 1));
+                code.Append(codeSerial.Substring(new Random(Guid.NewGuid().GetHashCode()).Next(0, codeSerial.Length), 1));
             }
 
             Thread.Sleep(10);
