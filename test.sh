@@ -5,8 +5,10 @@ set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build CYDAREL.OA.sln -nologo -v q || exit $?
+bash stubs/memcached.sh start || exit $?
+bash db/pg.sh start || exit $?
 log=$(mktemp)
-xvfb-run -a dotnet test CYDAREL.OA.sln --no-build -nologo 2>&1 | tee "$log"
+xvfb-run -a dotnet test CYDAREL.OA.sln --no-build -nologo -m:1 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 passed=0; failed=0
 while read -r p f; do passed=$((passed + p)); failed=$((failed + f)); done < <(

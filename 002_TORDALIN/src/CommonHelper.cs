@@ -1,6 +1,7 @@
 using CYDAREL.Basic;
 using TORDALIN.Models;
 using RestSharp;
+using RestSharp.Authenticators;
 using System;
 using System.Collections.Generic;
 using System.IO;

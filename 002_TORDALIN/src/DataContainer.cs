@@ -62,6 +62,14 @@ namespace TORDALIN
 
         public delegate void SNRestoreMessage(DataContainer dc, string sn);
         public event SNRestoreMessage OnSNRestoreMessage;
+
+        /// <summary>
+        /// Tells the panel that a device was added or refreshed, so its tile is redrawn.
+        /// </summary>
+        public void SNUpdate(SNData data)
+        {
+            if (OnSNUpdateMessage != null) OnSNUpdateMessage(this, data);
+        }
         public void Save()
         {
             try

@@ -187,10 +187,9 @@ namespace CYDAREL.OA.BLL
             try
             {
                 string filePath = HttpContext.Current.Server.MapPath("/Uploads/MailFiles");
-                // Backslash separators give the same year\month\day folder that the delete routine
-                // builds with forward slashes on Windows. Both must stay in step with CreatedTime,
-                // which is set to currentTime below.
-                filePath = Path.Combine(filePath, String.Format(@"{0}\{1}\{2}",
+                // The year/month/day folder must stay in step with the delete routine and
+                // CreatedTime, which is set to currentTime below.
+                filePath = Path.Combine(filePath, String.Format("{0}/{1}/{2}",
                     currentTime.Year,
                     currentTime.Month,
                     currentTime.Day));

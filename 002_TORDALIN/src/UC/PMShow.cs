@@ -1,5 +1,4 @@
 using CYDAREL.Basic.Extensions;
-using CYDAREL.Basic.Utils;
 using TORDALIN.Models;
 using System.ComponentModel;
 using System.Drawing;

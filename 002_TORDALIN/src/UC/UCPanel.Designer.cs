@@ -139,6 +139,7 @@ namespace TORDALIN.UC
             // 
             // mRefreshErrorTimer
             // 
+            this.mRefreshErrorTimer.Enabled = true;
             this.mRefreshErrorTimer.Interval = 10000;
             this.mRefreshErrorTimer.Tick += new System.EventHandler(this.mRefreshErrorTimer_Tick);
             // 

@@ -232,7 +232,7 @@ namespace CYDAREL.OA.Library.Helpers
 
             if (column.ColumnType.ToLower() == "enum")
             {
-                List<SelectListItem> items = DropDownHelper.GetEnumSelectList(column.MainCode);
+                List<SelectListItem> items = DropDownHelper.GetEnumSelectList(column.MainCode, null);
                 result.Items = new SelectList(items, "Value", "Text");
             }
 

@@ -65,7 +65,7 @@ namespace CYDAREL.OA.Library.Helpers
                     // relies on this.
                     if (data == null || data.Count == 0)
                     {
-                        CYDAREL.Basic.SettingHelper.WriteLog("重新读取翻译信息item");
+                        SettingHelper.WriteLog("重新读取翻译信息item");
                         data = new Dictionary<string, Dictionary<string, string>>();
                         var db = DB.GetDB();
                         var items = db.SysLanguageWords.Include("SysLanguageWordItems").ToList();

@@ -1,11 +1,6 @@
 using CYDAREL.OA.BLL;
-using CYDAREL.OA.BLL.WorkFlow;
-using CYDAREL.OA.Library.Enums;
 using CYDAREL.OA.Library.Helpers.Cache;
-using CYDAREL.OA.Library.Hubs;
-using CYDAREL.OA.Library.Models;
 using CYDAREL.OA.Models;
-using CYDAREL.OA.Models.Entity;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,8 +8,6 @@ using System.Web;
 using System.Web.Security;
 using System.Text;
 using System.Timers;
-using CYDAREL.OA.Library.Helpers.Log;
-using CYDAREL.OA.Library.OA;
 using CYDAREL.Basic;
 using CYDAREL.Basic.Extensions;
 namespace CYDAREL.OA.Library.Helpers

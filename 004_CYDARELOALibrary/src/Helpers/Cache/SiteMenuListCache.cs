@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using CYDAREL.OA.Models;
-using CYDAREL.OA.Library.ActionFilters;
 using CYDAREL.OA.BLL;
 
 namespace CYDAREL.OA.Library.Helpers.Cache

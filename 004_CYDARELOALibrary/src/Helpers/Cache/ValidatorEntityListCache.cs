@@ -7,7 +7,7 @@ using System.Web;
 
 namespace CYDAREL.OA.Library.Helpers.Cache
 {
-    public class ValidatorEntityListCache : CYDAREL.OA.Library.ICache<List<ValidatorEntity>>
+    public class ValidatorEntityListCache : ICache<List<ValidatorEntity>>
     {
         public const string CACHENAME = "ValidatorEntityList";
         public void Reload()

@@ -18,7 +18,7 @@ namespace System.Web.Mvc
         }
     }
 
-    public class ViewPageBase<T> : ViewPage
+    public class ViewPageBase<T> : ViewPage<T>
     {
         protected override void OnInit(EventArgs e)
         {

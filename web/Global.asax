@@ -1,0 +1,1 @@
+<%@ Application Inherits="CYDAREL.OA.Library.MvcApplication" Language="C#" %>
