@@ -14,7 +14,7 @@ psql() { "$BIN/psql" -X -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -p "$PORT" -U postgre
 as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
 load() {
   psql -d postgres -c "create database gwoa"
-  if ! psql -d gwoa -1 -f schema.sql || ! psql -d gwoa -1 -f seed.sql; then
+  if ! psql -d gwoa -1 -f schema.sql >/dev/null || ! psql -d gwoa -1 -f seed.sql >/dev/null; then
     psql -d postgres -c "drop database gwoa"; exit 1
   fi
 }

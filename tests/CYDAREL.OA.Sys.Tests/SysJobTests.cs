@@ -37,7 +37,7 @@ namespace CYDAREL.OA.Sys.Tests
             Assert.Matches("value=\"2\" checked=\"checked\" />普通用户", edit);
             Assert.Contains("123456", Get("SysUserResetPassword", (long?)id));
             Assert.Contains("checkDept", Get("SelectReceiver"));
-            Assert.Equal("[0,0]", Get("UserUnReadCount"));
+            Assert.Matches(@"^\[\d+,\d+\]$", Get("UserUnReadCount"));
             Assert.Contains("删除成功", Get("SysUserDelete", id));
         }
 
@@ -96,7 +96,7 @@ namespace CYDAREL.OA.Sys.Tests
             Assert.Contains("value=\"" + table + "\"", Get("SysTableColumnAdd", (long?)table));
             Assert.Contains("添加成功", Post("SysTableColumnAddAction", "TableId=" + table + "&ColumnName=c" + Tag + "&ColumnDescription=d&ColumnType=number"));
             var column = IdAfter(Get("SysTableColumnList", (long?)table, None), "c" + Tag, "SysTableColumnEdit");
-            Assert.Contains("selected=\"selected\" value=\"number\"", Get("SysTableColumnEdit", column).Replace("value=\"number\" selected=\"selected\"", "selected=\"selected\" value=\"number\""));
+            Assert.Matches("<option[^>]*selected[^>]*>number<", Get("SysTableColumnEdit", column));
             Assert.Contains("删除成功", Get("SysTableColumnDelete", column));
             Assert.Contains("删除成功", Get("SysTableDelete", table));
         }

@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Web;
+using System.Web.Hosting;
+using CYDAREL.OA.Models;
+using Xunit;
+
+namespace CYDAREL.OA.BLL.Tests
+{
+    public class MailMessageTests
+    {
+        class PostedFile : HttpPostedFileBase
+        {
+            readonly string _name;
+            readonly byte[] _data;
+            public PostedFile(string name, int length) { _name = name; _data = new byte[length]; }
+            public override int ContentLength { get { return _data.Length; } }
+            public override string ContentType { get { return "text/plain"; } }
+            public override string FileName { get { return _name; } }
+            public override void SaveAs(string filename) { File.WriteAllBytes(filename, _data); }
+        }
+
+        class PostedFiles : HttpFileCollectionBase
+        {
+            readonly PostedFile[] _files;
+            public PostedFiles(params PostedFile[] files) { _files = files; }
+            public override int Count { get { return _files.Length; } }
+            public override HttpPostedFileBase this[int index] { get { return _files[index]; } }
+        }
+
+        public MailMessageTests()
+        {
+            // MapPath("/Uploads/MailFiles") needs a current request of an application rooted in a folder.
+            var root = Path.Combine(Path.GetTempPath(), "bll-tests-site");
+            Directory.CreateDirectory(root);
+            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("/", root, "default.aspx", "", TextWriter.Null));
+        }
+
+        [Fact]
+        public void Mail_is_sent_read_and_dealt_with_attachments()
+        {
+            var sender = TestData.NewUser();
+            var to1 = TestData.NewUser();
+            var to2 = TestData.NewUser();
+            var mail = new SysMail { UserId = sender.Id, Title = "draft", IsSent = false, FinishStatus = 0, Visible = true, SaveTime = DateTime.Now };
+            Assert.True(BLLFactory.BF.SysMailBLL.Add(mail).Successful);
+
+            mail.IsSent = true;
+            mail.SentTime = DateTime.Now;
+            var sent = BLLFactory.BF.SysMailBLL.SaveDraft(mail, DateTime.Now, sender.Id, new[] { to1.Id, to2.Id },
+                new PostedFiles(new PostedFile("a.txt", 10), new PostedFile("empty.txt", 0)));
+            Assert.True(sent.Successful);
+
+            var detail = BLLFactory.BF.SysMailBLL.GetSentMailDetail(mail.Id, sender.Id).Data;
+            Assert.Equal(2, detail.UserList.Count);
+            var file = detail.AttachmentList.Single();
+            Assert.Equal(1, detail.AttachmentCount);
+            Assert.True(File.Exists(file.RealFilePath));
+            Assert.True(BLLFactory.BF.SysMailFileBLL.Get(file.Id, to1.Id).Successful);
+
+            var row1 = detail.UserList.Single(o => o.ToUserId == to1.Id).Id;
+            var row2 = detail.UserList.Single(o => o.ToUserId == to2.Id).Id;
+            Assert.False(BLLFactory.BF.SysMailBLL.GetUserMail(row1, to2.Id).Successful);
+            Assert.Equal(new[] { 1, 0 }, BLLFactory.BF.SysUserBLL.GetUnReadCount(to1.Id));
+            var read = BLLFactory.BF.SysMailBLL.GetUserMail(row1, to1.Id);
+            Assert.Equal("a.txt", read.Data.Attachments.Single().FileName);
+            Assert.True(BLLFactory.BF.Context.SysMailUsers.Single(o => o.Id == row1).IsRead);
+
+            Assert.True(BLLFactory.BF.SysMailBLL.FinishUserMail(row1, to1.Id, 1, "ok", new PostedFiles(new PostedFile("re.txt", 5))).Successful);
+            Assert.Equal((byte)1, BLLFactory.BF.Context.SysMails.Single(o => o.Id == mail.Id).FinishStatus);
+            Assert.Equal("re.txt", BLLFactory.BF.SysMailBLL.GetUserMailReply(row1, sender.Id).Data.ReplyAttachments.Single().FileName);
+            Assert.False(BLLFactory.BF.SysMailBLL.FinishUserMail(row2, to1.Id, 1, "", new PostedFiles()).Successful);
+            BLLFactory.BF.SysMailBLL.FinishUserMail(row2, to2.Id, 2, "no", new PostedFiles());
+            Assert.Equal((byte)2, BLLFactory.BF.Context.SysMails.Single(o => o.Id == mail.Id).FinishStatus);
+        }
+
+        [Fact]
+        public void Mail_delete_is_owner_only_and_refused_once_acted_on_except_for_admin()
+        {
+            var sender = TestData.NewUser();
+            var to = TestData.NewUser();
+            var mail = new SysMail { UserId = sender.Id, Title = "m", IsSent = true, FinishStatus = 0, Visible = true, SentTime = DateTime.Now };
+            BLLFactory.BF.SysMailBLL.SendMailToUser(new[] { to.Id }, mail);
+            BLLFactory.BF.SysMailBLL.UploadAndSaveFile(DateTime.Now, sender.Id, mail, new PostedFiles(new PostedFile("a.txt", 3)));
+            BLLFactory.BF.SysMailBLL.Add(mail);
+            var draft = new SysMail { UserId = sender.Id, Title = "d", IsSent = false, FinishStatus = 0, Visible = true };
+            BLLFactory.BF.SysMailBLL.UploadAndSaveFile(DateTime.Now, sender.Id, draft, new PostedFiles(new PostedFile("b.txt", 3)));
+            BLLFactory.BF.SysMailBLL.Add(draft);
+
+            Assert.False(BLLFactory.BF.SysMailBLL.Delete(draft.Id, to.Id).Successful);
+            Assert.True(BLLFactory.BF.SysMailBLL.Delete(draft.Id, sender.Id).Successful);
+            Assert.Equal(0, BLLFactory.BF.Context.SysMailFiles.Count(o => o.MailId == draft.Id));
+
+            var row = BLLFactory.BF.Context.SysMailUsers.Single(o => o.MailId == mail.Id).Id;
+            BLLFactory.BF.SysMailBLL.FinishUserMail(row, to.Id, 1, "ok", new PostedFiles());
+            Assert.False(BLLFactory.BF.SysMailBLL.Delete(mail.Id, sender.Id).Successful);
+            Assert.True(BLLFactory.BF.SysMailBLL.Delete(mail.Id, 0).Successful);
+            var context = BLLFactory.BF.Context;
+            Assert.Equal(0, context.SysMails.Count(o => o.Id == mail.Id));
+            Assert.Equal(0, context.SysMailUsers.Count(o => o.MailId == mail.Id));
+        }
+
+        [Fact]
+        public void Messages_are_sent_read_by_their_recipient_only_and_deleted()
+        {
+            var sender = TestData.NewUser();
+            var to1 = TestData.NewUser();
+            var to2 = TestData.NewUser();
+            Assert.True(BLLFactory.BF.SysMessageBLL.SendMessage(new[] { to1.Id, to2.Id }, sender.Id, "hi", "memo").Successful);
+            var id = BLLFactory.BF.Context.SysMessages.Single(o => o.ToUserId == to1.Id).Id;
+            Assert.Equal(1, BLLFactory.BF.SysUserBLL.GetUnReadCount(to1.Id)[1]);
+
+            Assert.False(BLLFactory.BF.SysMessageBLL.GetMessageDetail(id, to2.Id).Successful);
+            Assert.Equal("memo", BLLFactory.BF.SysMessageBLL.GetMessageDetail(id, to1.Id).Data.Memo);
+            Assert.Equal(0, BLLFactory.BF.SysUserBLL.GetUnReadCount(to1.Id)[1]);
+
+            Assert.True(BLLFactory.BF.SysMessageBLL.Delete(id).Successful);
+            Assert.Equal(0, BLLFactory.BF.Context.SysMessages.Count(o => o.ToUserId == to1.Id));
+        }
+    }
+}

@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Threading;
+using System.Web;
+using CYDAREL.Basic.Helpers;
+using CYDAREL.OA.Library.Helpers;
+using CYDAREL.OA.Library.Helpers.Cache;
+using CYDAREL.OA.Models;
+using Xunit;
+
+namespace CYDAREL.OA.Library.Tests
+{
+    /// <summary>One test per helper job of 004 (needs db/pg.sh start; the memcached test needs stubs/memcached.sh start).</summary>
+    public class LibraryJobTests
+    {
+        static string NewFolder()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "library-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        [Fact]
+        public void Form_is_checked_against_the_rules_from_ValidatorEntityListCache()
+        {
+            var name = "T" + Guid.NewGuid().ToString("N");
+            var db = new GWOAEntities();
+            db.SysValidatorEntities.AddObject(new SysValidatorEntity { EntityName = name });
+            db.SysValidatorConfigs.AddObject(new SysValidatorConfig { EntityName = name, FieldName = "Title", Description = "标题", FieldType = "String", Required = true, MaxLength = 5 });
+            db.SysValidatorConfigs.AddObject(new SysValidatorConfig { EntityName = name, FieldName = "Age", Description = "年龄", FieldType = "Number", MinValue = 1, MaxValue = 120 });
+            db.SaveChanges();
+            try
+            {
+                new ValidatorEntityListCache().Clear();
+                Assert.True(ValidatorHelper.ValidatorForm(new NameValueCollection { { "Title", "abc" }, { "Age", "30" } }, name).Successful);
+
+                var result = ValidatorHelper.ValidatorForm(new NameValueCollection { { "Title", "" }, { "Age", "200" } }, name);
+                Assert.False(result.Successful);
+                Assert.Equal(new[] { "必须填写标题信息", "年龄不能大于120" }, result.Items.Select(o => o.Message));
+                Assert.False(ValidatorHelper.ValidatorForm(new NameValueCollection { { "Title", "abcdef" } }, name).Successful);
+            }
+            finally
+            {
+                foreach (var o in db.SysValidatorConfigs.Where(o => o.EntityName == name).ToList()) db.SysValidatorConfigs.DeleteObject(o);
+                foreach (var o in db.SysValidatorEntities.Where(o => o.EntityName == name).ToList()) db.SysValidatorEntities.DeleteObject(o);
+                db.SaveChanges();
+                new ValidatorEntityListCache().Clear();
+            }
+        }
+
+        [Fact]
+        public void Common_query_conditions_and_orders_from_the_session_filter_and_sort_the_pager()
+        {
+            WebContext.Create(NewFolder());
+            CommonQueryHelper.AddCondition("SysRole", "Id", ">", "0", "0");
+            CommonQueryHelper.AddOrder("SysRole", "Id", "desc");
+            Assert.Equal("Id > '0'", CommonQueryHelper.GetConditionSql("SysRole"));
+            Assert.Equal("Id desc", CommonQueryHelper.GetOrderSql("SysRole"));
+
+            var pager = Pager.GetPager("SysRole", "", "Id", 1, 20, "");
+            var ids = pager.DT.Rows.Cast<System.Data.DataRow>().Select(o => Convert.ToInt64(o["id"])).ToList();
+            Assert.True(ids.Count >= 2);
+            Assert.Equal(ids.OrderByDescending(o => o), ids);
+
+            CommonQueryHelper.AddCondition("SysRole", "RoleName", "like", "x' or '1'='1", "x");
+            pager = Pager.GetPager("SysRole", "", "Id", 1, 20, "");
+            Assert.NotEmpty(pager.DT.Columns.Cast<System.Data.DataColumn>());
+            Assert.Empty(pager.DT.Rows.Cast<System.Data.DataRow>());
+
+            CommonQueryHelper.ClearCondition("SysRole");
+            CommonQueryHelper.ClearOrder("SysRole");
+            Assert.Equal("", CommonQueryHelper.GetConditionSql("SysRole"));
+        }
+
+        [Fact]
+        public void Files_are_validated_uploaded_unzipped_and_deleted()
+        {
+            var root = NewFolder();
+            var zip = new MemoryStream();
+            using (var archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
+            using (var writer = new StreamWriter(archive.CreateEntry("update/sql.txt").Open()))
+                writer.Write("select 1");
+            WebContext.Create(root, "File", "20300101000000.zip", zip.ToArray());
+
+            Assert.True(FileHelper.ValidateFile("File", "zip"));
+            Assert.False(FileHelper.ValidateFile("File", "csv,xls"));
+            Assert.True(FileHelper.ValidateFile("ImageData", "jpg"));   // no file posted under that name
+
+            Assert.True(FileHelper.FileUpLoad2("File", "/update/history/20300101000000.zip").Successful);
+            var saved = Path.Combine(root, "update/history/20300101000000.zip");
+            Assert.True(FileHelper.UnZipFile(saved, root).Successful);
+            Assert.Equal("select 1", File.ReadAllText(Path.Combine(root, "update/sql.txt")));
+
+            var path = FileHelper.FileUpLoad("File", "/Uploads/News/images");
+            Assert.StartsWith("/Uploads/News/images/", path);
+            Assert.True(FileHelper.DeleteFile(Path.Combine(root, path.TrimStart('/'))));
+            Assert.False(File.Exists(Path.Combine(root, path.TrimStart('/'))));
+            Assert.False(FileHelper.UnZipFile(Path.Combine(root, "missing.zip"), root).Successful);
+        }
+
+        [Fact]
+        public void A_mail_through_MailHelper_lands_in_the_configured_pickup_folder()
+        {
+            var dir = NewFolder();
+            var domain = WebContext.Domain(null, "<system.net><mailSettings><smtp deliveryMethod=\"SpecifiedPickupDirectory\" from=\"oa@localhost\">"
+                + "<specifiedPickupDirectory pickupDirectoryLocation=\"" + dir + "\" /></smtp></mailSettings></system.net>");
+            try
+            {
+                domain.DoCallBack(SendMail);
+                Assert.Equal("发送成功", domain.GetData("result"));
+            }
+            finally { AppDomain.Unload(domain); }
+            var mail = File.ReadAllText(Directory.GetFiles(dir, "*.eml").Single());
+            Assert.Contains("user@example.com", mail);
+            Assert.Contains("oa@localhost", mail);
+        }
+
+        static void SendMail()
+        {
+            AppDomain.CurrentDomain.SetData("result", MailHelper.SendMail(new[] { "user@example.com", "" }, "subject", "<b>body</b>", null, null).Message);
+        }
+
+        [Fact]
+        public void Captcha_code_in_the_session_is_accepted_and_a_wrong_one_refused()
+        {
+            var context = WebContext.Create(NewFolder());
+            var image = ValidateCodeHelper.GetValidateCode(6, "ValidationCode");
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, image.Take(2));
+            var code = (string)context.Session["ValidationCode"];
+            Assert.Equal(6, code.Length);
+            Assert.True(ValidateCodeHelper.IsValidate("ValidationCode", code));
+            Assert.False(ValidateCodeHelper.IsValidate("ValidationCode", code == "000000" ? "111111" : "000000"));
+            Assert.False(ValidateCodeHelper.IsValidate("ValidationCode", ""));
+        }
+
+        [Fact]
+        public void Memcached_containers_set_get_and_clear()
+        {
+            var domain = WebContext.Domain("<section name=\"beitmemcached\" type=\"System.Configuration.NameValueSectionHandler\" />",
+                "<beitmemcached><add key=\"MyConfigFileCache\" value=\"127.0.0.1:11311\" /></beitmemcached>"
+                + "<appSettings><add key=\"OCS.Address\" value=\"127.0.0.1\" /><add key=\"OCS.UserName\" value=\"cydarel\" /><add key=\"OCS.Password\" value=\"cydarel\" /></appSettings>");
+            try
+            {
+                domain.DoCallBack(UseMemcached);
+                Assert.Equal("ok", domain.GetData("result"));
+            }
+            finally { AppDomain.Unload(domain); }
+        }
+
+        static void UseMemcached()
+        {
+            foreach (ICacheContainer cache in new ICacheContainer[] { new MemcachedContainer(), new OCSMemcachedContainer() })
+            {
+                cache.Set("library-test", new[] { "a", "b" });
+                cache.Set("library-test2", 5L, TimeSpan.FromMinutes(1));
+                Assert.Equal(new[] { "a", "b" }, (string[])cache.Get("library-test"));
+                Assert.Equal(5L, cache.Get("library-test2"));
+                cache.Set("library-test2", null);
+                Assert.Null(cache.Get("library-test2"));
+                cache.Clear();
+                Assert.Null(cache.Get("library-test"));
+            }
+            AppDomain.CurrentDomain.SetData("result", "ok");
+        }
+
+        [Fact]
+        public void Bounce_report_from_the_MNS_queue_becomes_failed_history_and_blacklist_rows()
+        {
+            var dir = NewFolder();
+            var rcpt = Guid.NewGuid().ToString("N") + "@example.com";
+            var other = Guid.NewGuid().ToString("N") + "@example.com";
+            Directory.CreateDirectory(Path.Combine(dir, "bounces"));
+            File.WriteAllText(Path.Combine(dir, "bounces", "1.msg"), "rcpt=" + other + "&status=2&from=someone@else&err_code=550");
+            File.WriteAllText(Path.Combine(dir, "bounces", "2.msg"), "rcpt=" + rcpt + "&status=2&from=oa@localhost&err_code=550&err_msg=no+such+user");
+            var domain = WebContext.Domain(null, "<appSettings><add key=\"MNS.Enable\" value=\"true\" /><add key=\"MNS.Key\" value=\"k\" /><add key=\"MNS.Secret\" value=\"s\" />"
+                + "<add key=\"MNS.EndPoint\" value=\"file://" + dir + "\" /><add key=\"MNS.QueueName\" value=\"bounces\" /><add key=\"MNS.From\" value=\"oa@localhost\" /></appSettings>");
+            var db = new GWOAEntities();
+            try
+            {
+                domain.DoCallBack(SysMailFailedHelper.Run);
+                for (var i = 0; i < 100 && !db.SysMailBlackLists.Any(o => o.Email == rcpt); i++)
+                    Thread.Sleep(200);
+            }
+            finally { AppDomain.Unload(domain); }
+
+            var history = db.SysMailFailedHistories.Single(o => o.Email == rcpt);
+            Assert.Equal(2, history.Status);
+            Assert.Equal("550", history.ErrorCode);
+            var black = db.SysMailBlackLists.Single(o => o.Email == rcpt);
+            Assert.True(black.Status);
+            Assert.Equal("no such user", black.AddReason);
+            Assert.False(db.SysMailFailedHistories.Any(o => o.Email == other));
+            db.SysMailFailedHistories.DeleteObject(history);
+            db.SysMailBlackLists.DeleteObject(black);
+            db.SaveChanges();
+        }
+
+        [Fact]
+        public void Licence_check_refuses_this_machine_with_a_stable_computer_code()
+        {
+            Assert.False(PCHelper.IsRegisterd);
+            var code = PCHelper.GetComputerCode();
+            Assert.Matches("^[0-9A-F]{4}(-[0-9A-F]{4}){3}$", code);
+            Assert.Equal(code, PCHelper.GetComputerCode());
+        }
+    }
+}
