@@ -43,14 +43,15 @@ namespace TORDALIN
         }
 
         /// <summary>
-        /// Runs off the UI thread: every RefreshTimerInterval seconds each device is read again
-        /// and its tile redrawn through DataContainer's update event.
+        /// Runs off the UI thread until the window is closed: every RefreshTimerInterval seconds
+        /// each device is read again and its tile redrawn through DataContainer's update event.
         /// </summary>
         void RefreshLoop()
         {
             while (true)
             {
                 Thread.Sleep(CommonHelper.Config.RefreshTimerInterval * 1000);
+                if (IsDisposed) return;
                 foreach (var sn in DataContainer.DC.SNList.ToList())
                 {
                     try

@@ -31,7 +31,6 @@ namespace Npgsql.EF4
         public override DbConnection CreateConnection() { return new NpgsqlEF4Connection(new NpgsqlConnection()); }
         public override DbCommand CreateCommand() { return new NpgsqlEF4Command(new NpgsqlCommand()); }
         public override DbParameter CreateParameter() { return new NpgsqlParameter(); }
-        public override DbConnectionStringBuilder CreateConnectionStringBuilder() { return new NpgsqlConnectionStringBuilder(); }
 
         public object GetService(Type serviceType)
         {

@@ -1,7 +1,6 @@
 // Stand-in for an Entity Framework 4 provider for PostgreSQL: the provider services (SQL for each command tree)
 // and the provider manifest (PostgreSQL store types <-> EDM types).
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.Common.CommandTrees;

@@ -160,7 +160,8 @@ namespace Npgsql.EF4
 
         string OrderBy(IList<DbSortClause> keys)
         {
-            return " ORDER BY " + string.Join(", ", keys.Select(k => Expr(k.Expression) + (k.Ascending ? " ASC" : " DESC")));
+            // NULLs sort low, as on SQL Server (EF's Include relies on it)
+            return " ORDER BY " + string.Join(", ", keys.Select(k => Expr(k.Expression) + (k.Ascending ? " ASC NULLS FIRST" : " DESC NULLS LAST")));
         }
 
         string Aggregate(DbAggregate aggregate)

@@ -1,7 +1,8 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Reflection;
 using System.Linq;
-using System.Threading;
 using System.Web;
 using System.Web.Hosting;
 using CYDAREL.OA.Models;
@@ -30,34 +31,55 @@ namespace CYDAREL.OA.BLL.Tests
             public override HttpPostedFileBase this[int index] { get { return _files[index]; } }
         }
 
-        public MailMessageTests()
+        class Request : SimpleWorkerRequest
         {
-            // MapPath("/Uploads/MailFiles") needs a current request of an application rooted in a folder.
-            var root = Path.Combine(Path.GetTempPath(), "bll-tests-site");
-            Directory.CreateDirectory(root);
-            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("/", root, "default.aspx", "", TextWriter.Null));
+            readonly string _root;
+            public Request(string root) : base("/", root, "default.aspx", "", TextWriter.Null) { _root = root; }
+            public override string MapPath(string virtualPath) { return Path.Combine(_root, virtualPath.TrimStart('/')); }
+        }
+
+        // MapPath("/Uploads/MailFiles") needs a current request of an application rooted in a folder. System.Web then
+        // puts its own config system in place (a web application's config); the test config is put back at once.
+        class Web : IDisposable
+        {
+            static readonly FieldInfo ConfigSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+
+            public Web()
+            {
+                var root = Path.Combine(Path.GetTempPath(), "bll-tests-site");
+                var config = ConfigSystem.GetValue(null);
+                AppDomain.CurrentDomain.SetData(".appPath", root + "/");
+                AppDomain.CurrentDomain.SetData(".appVPath", "/");
+                HttpContext.Current = new HttpContext(new Request(root));
+                HttpContext.Current.Server.MapPath("/");
+                ConfigSystem.SetValue(null, config);
+            }
+
+            public void Dispose()
+            {
+                HttpContext.Current = null;
+            }
         }
 
         [Fact]
-        public void Mail_is_sent_read_and_dealt_with_attachments()
+        public void Mail_is_composed_with_attachments_sent_read_and_dealt_with()
         {
             var sender = TestData.NewUser();
             var to1 = TestData.NewUser();
             var to2 = TestData.NewUser();
-            var mail = new SysMail { UserId = sender.Id, Title = "draft", IsSent = false, FinishStatus = 0, Visible = true, SaveTime = DateTime.Now };
-            Assert.True(BLLFactory.BF.SysMailBLL.Add(mail).Successful);
-
-            mail.IsSent = true;
-            mail.SentTime = DateTime.Now;
-            var sent = BLLFactory.BF.SysMailBLL.SaveDraft(mail, DateTime.Now, sender.Id, new[] { to1.Id, to2.Id },
-                new PostedFiles(new PostedFile("a.txt", 10), new PostedFile("empty.txt", 0)));
-            Assert.True(sent.Successful);
+            var mail = new SysMail { UserId = sender.Id, Title = "mail", IsSent = true, FinishStatus = 0, Visible = true, SentTime = DateTime.Now };
+            var bll = BLLFactory.BF.SysMailBLL;
+            using (new Web())
+                Assert.True(bll.UploadAndSaveFile(DateTime.Now, sender.Id, mail, new PostedFiles(new PostedFile("a.txt", 10), new PostedFile("empty.txt", 0))).Successful);
+            bll.SendMailToUser(new[] { to1.Id, to2.Id }, mail);
+            Assert.True(bll.Add(mail).Successful);
 
             var detail = BLLFactory.BF.SysMailBLL.GetSentMailDetail(mail.Id, sender.Id).Data;
             Assert.Equal(2, detail.UserList.Count);
             var file = detail.AttachmentList.Single();
             Assert.Equal(1, detail.AttachmentCount);
-            Assert.True(File.Exists(file.RealFilePath));
+            using (new Web())
+                Assert.True(File.Exists(file.RealFilePath));
             Assert.True(BLLFactory.BF.SysMailFileBLL.Get(file.Id, to1.Id).Successful);
 
             var row1 = detail.UserList.Single(o => o.ToUserId == to1.Id).Id;
@@ -68,7 +90,9 @@ namespace CYDAREL.OA.BLL.Tests
             Assert.Equal("a.txt", read.Data.Attachments.Single().FileName);
             Assert.True(BLLFactory.BF.Context.SysMailUsers.Single(o => o.Id == row1).IsRead);
 
-            Assert.True(BLLFactory.BF.SysMailBLL.FinishUserMail(row1, to1.Id, 1, "ok", new PostedFiles(new PostedFile("re.txt", 5))).Successful);
+            bll = BLLFactory.BF.SysMailBLL;
+            using (new Web())
+                Assert.True(bll.FinishUserMail(row1, to1.Id, 1, "ok", new PostedFiles(new PostedFile("re.txt", 5))).Successful);
             Assert.Equal((byte)1, BLLFactory.BF.Context.SysMails.Single(o => o.Id == mail.Id).FinishStatus);
             Assert.Equal("re.txt", BLLFactory.BF.SysMailBLL.GetUserMailReply(row1, sender.Id).Data.ReplyAttachments.Single().FileName);
             Assert.False(BLLFactory.BF.SysMailBLL.FinishUserMail(row2, to1.Id, 1, "", new PostedFiles()).Successful);
@@ -83,14 +107,22 @@ namespace CYDAREL.OA.BLL.Tests
             var to = TestData.NewUser();
             var mail = new SysMail { UserId = sender.Id, Title = "m", IsSent = true, FinishStatus = 0, Visible = true, SentTime = DateTime.Now };
             BLLFactory.BF.SysMailBLL.SendMailToUser(new[] { to.Id }, mail);
-            BLLFactory.BF.SysMailBLL.UploadAndSaveFile(DateTime.Now, sender.Id, mail, new PostedFiles(new PostedFile("a.txt", 3)));
             BLLFactory.BF.SysMailBLL.Add(mail);
             var draft = new SysMail { UserId = sender.Id, Title = "d", IsSent = false, FinishStatus = 0, Visible = true };
-            BLLFactory.BF.SysMailBLL.UploadAndSaveFile(DateTime.Now, sender.Id, draft, new PostedFiles(new PostedFile("b.txt", 3)));
             BLLFactory.BF.SysMailBLL.Add(draft);
+            draft.Title = "d2";
+            var bll = BLLFactory.BF.SysMailBLL;
+            using (new Web())
+                Assert.True(bll.SaveDraft(draft, DateTime.Now, sender.Id, new[] { to.Id }, new PostedFiles(new PostedFile("b.txt", 3))).Successful);
+            var file = BLLFactory.BF.SysMailBLL.GetDraft(draft.Id, sender.Id).Data.AttachmentList.Single();
 
             Assert.False(BLLFactory.BF.SysMailBLL.Delete(draft.Id, to.Id).Successful);
-            Assert.True(BLLFactory.BF.SysMailBLL.Delete(draft.Id, sender.Id).Successful);
+            bll = BLLFactory.BF.SysMailBLL;
+            using (new Web())
+            {
+                Assert.True(bll.Delete(draft.Id, sender.Id).Successful);
+                Assert.False(File.Exists(file.RealFilePath));
+            }
             Assert.Equal(0, BLLFactory.BF.Context.SysMailFiles.Count(o => o.MailId == draft.Id));
 
             var row = BLLFactory.BF.Context.SysMailUsers.Single(o => o.MailId == mail.Id).Id;

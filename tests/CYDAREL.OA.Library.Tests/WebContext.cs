@@ -12,7 +12,8 @@ namespace CYDAREL.OA.Library.Tests
     {
         public static HttpContext Create(string root, string fileField = null, string fileName = null, byte[] content = null)
         {
-            AppDomain.CurrentDomain.SetData(".appPath", root.TrimEnd('/') + "/");
+            // A set HttpContext makes Mono read config as a web site's: from Web.config (a copy of App.config) in .appPath.
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             var context = new HttpContext(new Request(root, fileField, fileName, content));
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("test", new SessionStateItemCollection(),

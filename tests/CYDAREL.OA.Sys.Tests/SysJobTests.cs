@@ -149,7 +149,7 @@ namespace CYDAREL.OA.Sys.Tests
             Assert.Contains("Name", Get("SysDepartmentAdd"));
             var add = "ParentId=1&Name=D" + Tag + "&SortNo=5";
             Assert.Contains("添加成功", SysSite.Host.Run("SysDepartmentAddAction", add, add));
-            var id = IdAfter(Get("SysDepartmentListAjax"), "D" + Tag, "SysDepartmentView");
+            var id = IdAfter(Get("SysDepartmentListAjax"), "D" + Tag, "SysDepartmentEdit");
             Assert.Contains("总部", Get("SysDepartmentView", id));
             Assert.Contains("编辑成功", Post("SysDepartmentEditAction", "Name=E" + Tag + "&SortNo=2", id));
             Assert.Contains("value=\"E" + Tag + "\"", Get("SysDepartmentEdit", id));

@@ -189,7 +189,7 @@ namespace TORDALIN.UC
 			this.mPMLabel4.TabIndex = 8;
 			this.mPMLabel4.Text = "label5";
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
-			base.AutoScaleMode = AutoScaleMode.Font;
+			base.AutoScaleMode = AutoScaleMode.None;
 			base.Controls.Add(this.mPMPanel);
 			this.Margin = new System.Windows.Forms.Padding(2);
 			base.Name = "PMShow";

@@ -151,7 +151,8 @@ namespace TORDALIN.UC
             // UCBlock
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            // No scaling by the system font: UCPanel.LoadBlocks places the tiles 250 x 200 apart.
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ContextMenuStrip = this.contextMenuStrip1;
             this.Controls.Add(this.mBlockPanel);
             this.Margin = new System.Windows.Forms.Padding(2);

@@ -84,7 +84,7 @@ namespace CYDAREL.OA.Library.Controllers
             string contentType = string.IsNullOrEmpty(file.ContentType) ? "application" : file.ContentType;
             if (!System.IO.File.Exists(Server.MapPath(file.Url)))
                 return ShowMessage("文件不存在。");
-            return File(file.Url, contentType, Url.Encode(file.Name));
+            return File(Server.MapPath(file.Url), contentType, Url.Encode(file.Name));
         }
         public ActionResult Guestbook(long? Page)
         {

@@ -13,7 +13,7 @@ window.onpageshow = NewCode;
 <p><label>用户名 <input type="text" name="UserName" /></label></p>
 <p><label>密码 <input type="password" name="Password" /></label></p>
 <p><label>验证码 <input type="text" name="code" size="6" autocomplete="off" /></label>
-<img id="codeImage" src="/Main/ValidationCode" alt="验证码" title="看不清，换一张" width="100" height="30" onclick="NewCode()" /></p>
+<img id="codeImage" alt="验证码" title="看不清，换一张" width="100" height="30" onclick="NewCode()" /></p>
 <p><label><input type="checkbox" name="SaveCookies" value="true" /> 下次自动登录</label></p>
 <p><input type="submit" value="登录" /></p>
 </form>

@@ -1,0 +1,26 @@
+<%@ Page Language="C#" MasterPageFile="~/Admin/Views/Shared/admin.Master" Inherits="System.Web.Mvc.ViewPageBase<CYDAREL.OA.Models.SiteNew>" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+<h2>编辑新闻</h2>
+<form action="/Site/NewsAddAction/<%: Model.Id %>" method="post" enctype="multipart/form-data">
+CategoryId <select name="CategoryId">
+<% foreach (var c in (List<CYDAREL.OA.Models.SiteNewsCategory>)ViewData["CateList"]) { %>
+<option value="<%: c.CategoryId %>"<%= c.CategoryId == Model.CategoryId ? " selected=\"selected\"" : "" %>><%: c.CategoryId %> <%: c.Name %></option>
+<% } %>
+</select><br />
+Title <input name="Title" value="<%: Model.Title %>" /><br />
+Author <input name="Author" value="<%: Model.Author %>" /><br />
+PubTime <input name="PubTime" value="<%: Model.PubTime %>" /><br />
+OnTop <select name="OnTop"><option value="false">否</option><option value="true"<%= Model.OnTop == true ? " selected=\"selected\"" : "" %>>是</option></select><br />
+IsImageNews <select name="IsImageNews"><option value="false">否</option><option value="true"<%= Model.IsImageNews == true ? " selected=\"selected\"" : "" %>>是</option></select><br />
+SmallImageUrl <input name="SmallImageUrl" value="<%: Model.SmallImageUrl %>" /><br />
+ShortDescription<br /><textarea name="ShortDescription" rows="3" cols="80"><%: Model.ShortDescription %></textarea><br />
+Description<br /><textarea name="Description" rows="12" cols="80"><%: Model.Description %></textarea><br />
+<% if (!string.IsNullOrEmpty(Model.ImageUrl)) { %><img src="<%: Model.ImageUrl %>" height="80" alt="" /> <a href="/Site/NewsImageDelete/<%: Model.Id %>">删除图片</a><br /><% } %>
+<% foreach (var a in (List<CYDAREL.OA.Models.SiteNewsAttachment>)ViewData["NewsAttachment"]) { %>
+附件 <a href="/Web/NewsFile/<%: a.Id %>"><%: a.Name %></a> <%: a.ContentLength %> <a href="/Site/NewsAttachmentDelete/<%: a.Id %>">删除附件</a><br />
+<% } %>
+图片(jpg) <input type="file" name="ImageData" /><br />
+附件 <input type="file" name="File1" /> <input type="file" name="File2" /> <input type="file" name="File3" /><br />
+<input type="submit" value="保存" /> <a href="/Site/NewsList?CategoryId=<%: ViewData["CategoryId"] %>">返回</a>
+</form>
+</asp:Content>
