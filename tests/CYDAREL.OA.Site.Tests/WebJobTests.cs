@@ -57,7 +57,7 @@ namespace CYDAREL.OA.Site.Tests
         public void Visitors_vote_once_and_see_the_results()
         {
             var id = AddPoll("q" + Tag);
-            var blue = IdAfter(Get("Web", "VoteView", (long?)id), "", "Web/VoteAction/" + id + "\".*?value=\"(\\d+)\" />blue");
+            var blue = long.Parse(Regex.Match(Get("Web", "VoteView", (long?)id), "value=\"(\\d+)\" />blue").Groups[1].Value);
             Assert.Contains("投票成功", Get("Web", "VoteAction", (long?)id, (long?)blue));
             Assert.Contains("blue</label></td><td>4 票</td><td>100%", Get("Web", "VoteView", (long?)id));
             // the same browser again
