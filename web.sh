@@ -3,6 +3,8 @@
 #   bash web.sh start    build 004, copy the dlls into web/bin, (re)start the fastcgi server, start nginx
 #   bash web.sh stop     end the fastcgi server and nginx this script started (by their pid files)
 # Port: CYDAREL_WEB_PORT (default 8088). Run files and logs: CYDAREL_WEB_RUN (default /tmp/cydarel-web-<port>).
+# CYDAREL_WEB_NOBUILD=1 starts with the dlls already in web/bin; CYDAREL_WEB_NODB=1 leaves PostgreSQL alone;
+# CYDAREL_WEB_ROOT serves another copy of web/.
 set -uo pipefail
 ROOT=$(cd "$(dirname "$0")" && pwd)
 PORT=${CYDAREL_WEB_PORT:-8088}
@@ -24,19 +26,20 @@ kill_pid() {
 running() { local pid; pid=$(cat "$1" 2>/dev/null) && grep -q "$2" "/proc/$pid/cmdline" 2>/dev/null; }
 
 deploy() {
-  if [ -z "${CYDAREL_WEB_NOBUILD:-}" ]; then
-    dotnet build "$ROOT/004_CYDARELOALibrary/CYDAREL.OA.Library.csproj" -nologo -v q || return 1
-    dotnet build "$ROOT/stubs/Npgsql.EF4/Npgsql.EF4.csproj" -nologo -v q || return 1
-  fi
+  [ -n "${CYDAREL_WEB_NOBUILD:-}" ] && return 0
+  dotnet build "$ROOT/004_CYDARELOALibrary/CYDAREL.OA.Library.csproj" -nologo -v q || return 1
+  dotnet build "$ROOT/stubs/Npgsql.EF4/Npgsql.EF4.csproj" -nologo -v q || return 1
   mkdir -p "$WEB/bin"
   cp -f "$ROOT"/004_CYDARELOALibrary/bin/Debug/net48/*.dll "$WEB/bin/" || return 1
-  cp -n "$ROOT"/stubs/Npgsql.EF4/bin/Debug/net48/*.dll "$WEB/bin/" || return 1
+  cp -n "$ROOT"/stubs/Npgsql.EF4/bin/Debug/net48/*.dll "$WEB/bin/"
 }
 
 start_fastcgi() {
   kill_pid "$RUN/fastcgi.pid" fastcgi-mono-server4
   rm -f "$RUN/fastcgi.sock"
-  (cd "$WEB" && exec setsid fastcgi-mono-server4 --applications=/:"$WEB" --socket=unix:"$RUN/fastcgi.sock" \
+  mkdir -p "$RUN/tmp"
+  # own TMPDIR: Mono compiles the site under $TMPDIR/<user>-temp-aspnet-0, which two servers must not share
+  (cd "$WEB" && TMPDIR="$RUN/tmp" exec setsid fastcgi-mono-server4 --applications=/:"$WEB" --socket=unix:"$RUN/fastcgi.sock" \
     --printlog --loglevels=Standard >"$RUN/fastcgi.log" 2>&1 </dev/null) &
   echo $! >"$RUN/fastcgi.pid"
   for _ in $(seq 100); do [ -S "$RUN/fastcgi.sock" ] && break; sleep 0.1; done
@@ -79,7 +82,7 @@ EOF
 
 case "${1:-}" in
   start)
-    mkdir -p "$RUN"
+    mkdir -p "$RUN" /tmp/cydarel-oa-mail   # the pickup directory of web.config's mailSettings
     [ -z "${CYDAREL_WEB_NODB:-}" ] && { bash "$ROOT/db/pg.sh" start || exit 1; }
     deploy || exit 1
     start_fastcgi

@@ -49,6 +49,7 @@ namespace CYDAREL.OA.Library
            
 
             CacheContainer.Set(key, value, expiry);
+            if (HttpContext.Current != null) HttpContext.Current.Items[key] = value;
         }
 
         public void Clear()

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Data.SqlClient;
 using CYDAREL.Basic.Helpers;
 using Xunit;
@@ -13,7 +14,7 @@ namespace CYDAREL.OA.BLL.Tests
         {
             var key = "pg" + Guid.NewGuid().ToString("N").Substring(0, 8);
             for (int i = 1; i <= 5; i++)
-                BLLFactory.BF.SysSettingBLL.Add(new Models.SysSetting { Key = key, Title = "t" + i, Value = i.ToString() });
+                BLLFactory.BF.SysSettingBLL.Add(new Models.SysSetting { Key = key + i, Title = "t" + i, Value = i.ToString() });
 
             SqlParameter[] prams =
             {
@@ -22,7 +23,7 @@ namespace CYDAREL.OA.BLL.Tests
                 new SqlParameter("@sField", SqlDbType.NVarChar, 2000) { Value = "*" },
                 new SqlParameter("@iPageSize", SqlDbType.Int, 4) { Value = 2L },
                 new SqlParameter("@iPageCurr", SqlDbType.Int, 4) { Value = 3L },
-                new SqlParameter("@sCondition", SqlDbType.NVarChar, 2000) { Value = "key='" + key + "'" },
+                new SqlParameter("@sCondition", SqlDbType.NVarChar, 2000) { Value = "key like '" + key + "%'" },
                 new SqlParameter("@sOrder", SqlDbType.NVarChar, 2000) { Value = "" },
                 new SqlParameter("@Counts", SqlDbType.Int, 4) { Direction = ParameterDirection.Output },
                 new SqlParameter("@pageCount", SqlDbType.Int, 4) { Direction = ParameterDirection.Output },
@@ -34,6 +35,8 @@ namespace CYDAREL.OA.BLL.Tests
             var page = ds.Tables["PageTable"];
             Assert.Single(page.Rows);
             Assert.Equal("t5", page.Rows[0]["title"]);
+            foreach (var id in BLLFactory.BF.SysSettingBLL.GetAll().Where(o => o.Key.StartsWith(key)).Select(o => o.Id).ToList())
+                BLLFactory.BF.SysSettingBLL.Delete(id);
         }
     }
 }

@@ -24,7 +24,9 @@ namespace CYDAREL.OA.Library.Tests
         }
 
         [Fact]
-        public void Form_is_checked_against_the_rules_from_ValidatorEntityListCache()
+        public void Form_is_checked_against_the_rules_from_ValidatorEntityListCache() { Host.Run(nameof(Form_is_checked_against_the_rules_from_ValidatorEntityListCache_)); }
+
+        static void Form_is_checked_against_the_rules_from_ValidatorEntityListCache_()
         {
             var name = "T" + Guid.NewGuid().ToString("N");
             var db = new GWOAEntities();
@@ -52,7 +54,9 @@ namespace CYDAREL.OA.Library.Tests
         }
 
         [Fact]
-        public void Common_query_conditions_and_orders_from_the_session_filter_and_sort_the_pager()
+        public void Common_query_conditions_and_orders_from_the_session_filter_and_sort_the_pager() { Host.Run(nameof(Common_query_conditions_and_orders_from_the_session_filter_and_sort_the_pager_)); }
+
+        static void Common_query_conditions_and_orders_from_the_session_filter_and_sort_the_pager_()
         {
             WebContext.Create(NewFolder());
             CommonQueryHelper.AddCondition("SysRole", "Id", ">", "0", "0");
@@ -76,7 +80,9 @@ namespace CYDAREL.OA.Library.Tests
         }
 
         [Fact]
-        public void Files_are_validated_uploaded_unzipped_and_deleted()
+        public void Files_are_validated_uploaded_unzipped_and_deleted() { Host.Run(nameof(Files_are_validated_uploaded_unzipped_and_deleted_)); }
+
+        static void Files_are_validated_uploaded_unzipped_and_deleted_()
         {
             var root = NewFolder();
             var zip = new MemoryStream();
@@ -101,30 +107,30 @@ namespace CYDAREL.OA.Library.Tests
             Assert.False(FileHelper.UnZipFile(Path.Combine(root, "missing.zip"), root).Successful);
         }
 
+        static readonly string MailFolder = Path.Combine(Path.GetTempPath(), "library-tests-mail");
+
         [Fact]
         public void A_mail_through_MailHelper_lands_in_the_configured_pickup_folder()
         {
-            var dir = NewFolder();
-            var domain = WebContext.Domain(null, "<system.net><mailSettings><smtp deliveryMethod=\"SpecifiedPickupDirectory\" from=\"oa@localhost\">"
-                + "<specifiedPickupDirectory pickupDirectoryLocation=\"" + dir + "\" /></smtp></mailSettings></system.net>");
-            try
-            {
-                domain.DoCallBack(SendMail);
-                Assert.Equal("发送成功", domain.GetData("result"));
-            }
-            finally { AppDomain.Unload(domain); }
-            var mail = File.ReadAllText(Directory.GetFiles(dir, "*.eml").Single());
+            if (Directory.Exists(MailFolder)) Directory.Delete(MailFolder, true);
+            Directory.CreateDirectory(MailFolder);
+            Host.Run(nameof(SendMail), null, "<system.net><mailSettings><smtp deliveryMethod=\"SpecifiedPickupDirectory\" from=\"oa@localhost\">"
+                + "<specifiedPickupDirectory pickupDirectoryLocation=\"" + MailFolder + "\" /></smtp></mailSettings></system.net>");
+            var mail = File.ReadAllText(Directory.GetFiles(MailFolder, "*.eml").Single());
             Assert.Contains("user@example.com", mail);
             Assert.Contains("oa@localhost", mail);
         }
 
         static void SendMail()
         {
-            AppDomain.CurrentDomain.SetData("result", MailHelper.SendMail(new[] { "user@example.com", "" }, "subject", "<b>body</b>", null, null).Message);
+            var result = MailHelper.SendMail(new[] { "user@example.com", "" }, "subject", "<b>body</b>", null, null);
+            Assert.True(result.Successful, result.Message);
         }
 
         [Fact]
-        public void Captcha_code_in_the_session_is_accepted_and_a_wrong_one_refused()
+        public void Captcha_code_in_the_session_is_accepted_and_a_wrong_one_refused() { Host.Run(nameof(Captcha_code_in_the_session_is_accepted_and_a_wrong_one_refused_)); }
+
+        static void Captcha_code_in_the_session_is_accepted_and_a_wrong_one_refused_()
         {
             var context = WebContext.Create(NewFolder());
             var image = ValidateCodeHelper.GetValidateCode(6, "ValidationCode");
@@ -139,15 +145,9 @@ namespace CYDAREL.OA.Library.Tests
         [Fact]
         public void Memcached_containers_set_get_and_clear()
         {
-            var domain = WebContext.Domain("<section name=\"beitmemcached\" type=\"System.Configuration.NameValueSectionHandler\" />",
+            Host.Run(nameof(UseMemcached), "<section name=\"beitmemcached\" type=\"System.Configuration.NameValueSectionHandler\" />",
                 "<beitmemcached><add key=\"MyConfigFileCache\" value=\"127.0.0.1:11311\" /></beitmemcached>"
                 + "<appSettings><add key=\"OCS.Address\" value=\"127.0.0.1\" /><add key=\"OCS.UserName\" value=\"cydarel\" /><add key=\"OCS.Password\" value=\"cydarel\" /></appSettings>");
-            try
-            {
-                domain.DoCallBack(UseMemcached);
-                Assert.Equal("ok", domain.GetData("result"));
-            }
-            finally { AppDomain.Unload(domain); }
         }
 
         static void UseMemcached()
@@ -163,28 +163,32 @@ namespace CYDAREL.OA.Library.Tests
                 cache.Clear();
                 Assert.Null(cache.Get("library-test"));
             }
-            AppDomain.CurrentDomain.SetData("result", "ok");
         }
+
+        static readonly string MnsFolder = Path.Combine(Path.GetTempPath(), "library-tests-mns");
 
         [Fact]
         public void Bounce_report_from_the_MNS_queue_becomes_failed_history_and_blacklist_rows()
         {
-            var dir = NewFolder();
+            Host.Run(nameof(Bounce_), null, "<appSettings><add key=\"MNS.Enable\" value=\"true\" /><add key=\"MNS.Key\" value=\"k\" /><add key=\"MNS.Secret\" value=\"s\" />"
+                + "<add key=\"MNS.EndPoint\" value=\"file://" + MnsFolder + "\" /><add key=\"MNS.QueueName\" value=\"bounces\" /><add key=\"MNS.From\" value=\"oa@localhost\" /></appSettings>");
+        }
+
+        static void Bounce_()
+        {
+            var queue = Path.Combine(MnsFolder, "bounces");
+            if (Directory.Exists(queue)) Directory.Delete(queue, true);
+            Directory.CreateDirectory(queue);
             var rcpt = Guid.NewGuid().ToString("N") + "@example.com";
             var other = Guid.NewGuid().ToString("N") + "@example.com";
-            Directory.CreateDirectory(Path.Combine(dir, "bounces"));
-            File.WriteAllText(Path.Combine(dir, "bounces", "1.msg"), "rcpt=" + other + "&status=2&from=someone@else&err_code=550");
-            File.WriteAllText(Path.Combine(dir, "bounces", "2.msg"), "rcpt=" + rcpt + "&status=2&from=oa@localhost&err_code=550&err_msg=no+such+user");
-            var domain = WebContext.Domain(null, "<appSettings><add key=\"MNS.Enable\" value=\"true\" /><add key=\"MNS.Key\" value=\"k\" /><add key=\"MNS.Secret\" value=\"s\" />"
-                + "<add key=\"MNS.EndPoint\" value=\"file://" + dir + "\" /><add key=\"MNS.QueueName\" value=\"bounces\" /><add key=\"MNS.From\" value=\"oa@localhost\" /></appSettings>");
+            File.WriteAllText(Path.Combine(queue, "1.msg"), "rcpt=" + other + "&status=2&from=someone@else&err_code=550");
+            File.WriteAllText(Path.Combine(queue, "2.msg"), "rcpt=" + rcpt + "&status=2&from=oa@localhost&err_code=550&err_msg=no+such+user");
+
+            var rr = SysMailFailedHelper.HandleFailedData("rcpt=x@y&status=1&from=oa@localhost", "oa@localhost"); Assert.True(rr.Successful, "DIAG " + rr.Message);
+            SysMailFailedHelper.Run();   // its endless reader thread ends when the site domain is unloaded
             var db = new GWOAEntities();
-            try
-            {
-                domain.DoCallBack(SysMailFailedHelper.Run);
-                for (var i = 0; i < 100 && !db.SysMailBlackLists.Any(o => o.Email == rcpt); i++)
-                    Thread.Sleep(200);
-            }
-            finally { AppDomain.Unload(domain); }
+            for (var i = 0; i < 300 && !db.SysMailBlackLists.Any(o => o.Email == rcpt); i++)
+                Thread.Sleep(200);
 
             var history = db.SysMailFailedHistories.Single(o => o.Email == rcpt);
             Assert.Equal(2, history.Status);

@@ -1,37 +1,69 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Reflection;
 using System.Web;
+using System.Web.Hosting;
 using System.Web.SessionState;
 using System.Xml.Linq;
 
 namespace CYDAREL.OA.Library.Tests
 {
+    /// <summary>
+    /// Once System.Web's HttpRuntime is touched, Mono reads config as a web site's; so the tests run in an ASP.NET
+    /// application domain over a folder whose Web.config is this test config plus the given sections.
+    /// </summary>
+    public class Host : MarshalByRefObject
+    {
+        /// <summary>Runs the static method LibraryJobTests.{name} in a new site domain, then unloads it; its failure fails the caller.</summary>
+        public static void Run(string name, string sectionDeclarations = null, string sections = null)
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "library-tests-site-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "bin"));
+            foreach (var dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+                File.Copy(dll, Path.Combine(dir, "bin", Path.GetFileName(dll)));
+            var config = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+            if (sectionDeclarations != null)
+                config.Root.AddFirst(XElement.Parse("<configSections>" + sectionDeclarations + "</configSections>"));
+            config.Root.Add(XElement.Parse("<x>" + sections + "</x>").Elements());
+            config.Save(Path.Combine(dir, "Web.config"));
+
+            var host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", dir);
+            string error;
+            try { error = host.Invoke(name); }
+            finally { AppDomain.Unload(host.Domain); Directory.Delete(dir, true); }
+            if (error != null)
+                throw new Exception(error);
+        }
+
+        public override object InitializeLifetimeService() { return null; }
+
+        public AppDomain Domain { get { return AppDomain.CurrentDomain; } }
+
+        public string Invoke(string name)
+        {
+            try
+            {
+                typeof(LibraryJobTests).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                return null;
+            }
+            catch (TargetInvocationException ex)
+            {
+                return ex.InnerException.ToString();
+            }
+        }
+    }
+
     /// <summary>Sets HttpContext.Current to a real context with a session; with a file, as a multipart POST.</summary>
     public static class WebContext
     {
         public static HttpContext Create(string root, string fileField = null, string fileName = null, byte[] content = null)
         {
-            // A set HttpContext makes Mono read config as a web site's: from Web.config (a copy of App.config) in .appPath.
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
             var context = new HttpContext(new Request(root, fileField, fileName, content));
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             HttpContext.Current = context;
             return context;
-        }
-
-        /// <summary>Runs code in a new AppDomain whose config is this one's plus the given sections (the code under test reads them from config).</summary>
-        public static AppDomain Domain(string sectionDeclarations, string sections)
-        {
-            var config = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-            if (sectionDeclarations != null)
-                config.Root.AddFirst(XElement.Parse("<configSections>" + sectionDeclarations + "</configSections>"));
-            config.Root.Add(XElement.Parse("<x>" + sections + "</x>").Elements());
-            var file = Path.Combine(Path.GetTempPath(), "library-tests-" + Guid.NewGuid().ToString("N") + ".config");
-            config.Save(file);
-            return AppDomain.CreateDomain(file, null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = file });
         }
 
         class Request : HttpWorkerRequest

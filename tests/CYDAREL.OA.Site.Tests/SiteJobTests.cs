@@ -40,13 +40,13 @@ namespace CYDAREL.OA.Site.Tests
         public void Site_menu_items_nest_and_show_on_the_site()
         {
             Assert.Contains("SiteMenuAddAction", Get("Site", "SiteMenuAdd", None));
-            Assert.Contains("添加成功", Post("Site", "SiteMenuAddAction", "ParentId=&Title=m" + Tag + "&Url=/Web/Index&SortNo=1"));
+            Assert.Contains("添加成功", Post("Site", "SiteMenuAddAction", "ParentId=&MenuKey=m" + Tag + "&Title=m" + Tag + "&Url=/Web/Index&SortNo=1"));
             var parent = IdAfter(Get("Site", "SiteMenuList", None), "m" + Tag, "Site/SiteMenuEdit");
             Assert.Contains("value=\"" + parent + "\"", Get("Site", "SiteMenuAdd", (long?)parent));
-            Assert.Contains("添加成功", Post("Site", "SiteMenuAddAction", "ParentId=" + parent + "&Title=c" + Tag));
+            Assert.Contains("添加成功", Post("Site", "SiteMenuAddAction", "ParentId=" + parent + "&MenuKey=c" + Tag + "&Title=c" + Tag));
             var child = IdAfter(Get("Site", "SiteMenuList", (long?)parent), "c" + Tag, "Site/SiteMenuEdit");
             Assert.Contains("value=\"m" + Tag + "\"", Get("Site", "SiteMenuEdit", parent));
-            Assert.Contains("编辑成功", Post("Site", "SiteMenuEditAction", "Title=n" + Tag, parent));
+            Assert.Contains("编辑成功", Post("Site", "SiteMenuEditAction", "MenuKey=m" + Tag + "&Title=n" + Tag, parent));
             Assert.Contains("n" + Tag, Get("Site", "SiteMenuView", child));
             Assert.Contains(">n" + Tag + "</a>", Get("Web", "Index"));
             Assert.Contains("删除成功", Get("Site", "SiteMenuDelete", child));
@@ -58,6 +58,7 @@ namespace CYDAREL.OA.Site.Tests
         public void News_is_written_with_image_and_attachments_and_deleted()
         {
             var cat = Category();
+            SubCategory(cat);
             Assert.Contains("value=\"" + cat + "01\" selected", Get("Site", "NewsAdd", cat + "01"));
             var id = AddNews(cat + "01", "n" + Tag);
             Assert.Contains("保存成功", Post("Site", "NewsAddAction", Multipart("Title=o" + Tag), (long?)id, None));
@@ -72,6 +73,7 @@ namespace CYDAREL.OA.Site.Tests
             Assert.DoesNotContain("NewsImageDelete", edit);
             Assert.Contains("删除成功", Get("Site", "NewsDelete", (long?)id));
             Assert.DoesNotContain("o" + Tag, Get("Site", "NewsList", None, cat, None, None, None));
+            DeleteCategory(cat + "01");
             DeleteCategory(cat);
         }
 
@@ -83,7 +85,7 @@ namespace CYDAREL.OA.Site.Tests
             Assert.Contains("value=\"c" + Tag + cat + "\"", Get("Site", "NewsCategoryList", (long?)id, None));
             Assert.Contains("保存成功", Post("Site", "NewsCategorySaveAction", "Name=d" + Tag + cat, (long?)id));
             Assert.Contains("d" + Tag + cat, Get("Site", "NewsCategoryList", None, None));
-            DeleteCategory(cat);
+            Assert.Contains("删除成功", Get("Site", "NewsCategoryDelete", (long?)id));
             Assert.DoesNotContain("d" + Tag + cat, Get("Site", "NewsCategoryList", None, None));
         }
 

@@ -50,6 +50,12 @@ namespace CYDAREL.OA.Site.Tests
             return cat;
         }
 
+        /// <summary>Adds the subcategory cat + "01" (named "c" + Tag + cat + "01").</summary>
+        protected static void SubCategory(string cat)
+        {
+            Assert.Contains("保存成功", Post("Site", "NewsCategorySaveAction", "CategoryId=" + cat + "01&Name=c" + Tag + cat + "01&SortNo=1", None));
+        }
+
         protected static void DeleteCategory(string cat)
         {
             var id = IdAfter(Get("Site", "NewsCategoryList", None, None), "c" + Tag + cat, "Site/NewsCategoryList");

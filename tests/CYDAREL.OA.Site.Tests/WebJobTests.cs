@@ -10,17 +10,19 @@ namespace CYDAREL.OA.Site.Tests
         public void Home_lists_categories_news_and_polls_and_content_pages_show()
         {
             var cat = Category();
+            SubCategory(cat);
             var news = AddNews(cat + "01", "h" + Tag);
             var poll = AddPoll("p" + Tag);
-            Assert.Contains("添加成功", Post("Site", "SiteContentAddAction", "Keyword=k" + Tag + "&Title=T" + Tag + "&Content=about" + Tag));
+            Assert.Contains("添加成功", Post("Site", "SiteContentAddAction", "Keyword=h" + Tag + "&Title=H" + Tag + "&Content=about" + Tag));
             var home = Get("Web", "Index");
             Assert.Contains("/Web/NewsList/" + cat + "\">c" + Tag + cat, home);
             Assert.Contains("/Web/News/" + news + "\">h" + Tag, home);
             Assert.Contains("/Web/VoteAction/" + poll, home);
-            Assert.Contains("about" + Tag, Get("Web", "Content", "K" + Tag));
-            Assert.Contains("删除成功", Get("Site", "SiteContentDelete", IdAfter(Get("Site", "SiteContentList", None), "T" + Tag, "Site/SiteContentEdit")));
+            Assert.Contains("about" + Tag, Get("Web", "Content", "H" + Tag));
+            Assert.Contains("删除成功", Get("Site", "SiteContentDelete", IdAfter(Get("Site", "SiteContentList", None), "H" + Tag, "Site/SiteContentEdit")));
             Get("Site", "VoteDelete", (long?)poll);
             Get("Site", "NewsDelete", (long?)news);
+            DeleteCategory(cat + "01");
             DeleteCategory(cat);
         }
 

@@ -46,7 +46,7 @@ namespace CYDAREL.OA.Sys.Tests
         {
             Assert.Contains("RoleName", Get("SysRoleAdd"));
             Assert.Contains("添加成功", Post("SysRoleAddAction", "RoleName=r" + Tag + "&Memo=m"));
-            var id = IdAfter(Get("SysRoleList", None), "r" + Tag, "SysRoleEdit");
+            var id = IdAfter(LastPage("SysRoleList"), "r" + Tag, "SysRoleEdit");
             Assert.Contains("编辑成功", Post("SysRoleEditAction", "RoleName=r" + Tag + "&SelectedMenuId=6,7", id));
             Assert.Matches("value=\"7\" checked=\"checked\" />9006", Get("SysRoleEdit", id));
             Assert.DoesNotMatch("value=\"8\" checked", Get("SysRoleEdit", id));
@@ -75,7 +75,7 @@ namespace CYDAREL.OA.Sys.Tests
         {
             Assert.Contains("MainCode", Get("SysMainCodeAdd"));
             Assert.Contains("添加成功", Post("SysMainCodeAddAction", "MainCode=M" + Tag + "&MainName=N" + Tag));
-            var main = IdAfter(Get("SysMainCodeList", None), "M" + Tag, "SysMainCodeEdit");
+            var main = IdAfter(LastPage("SysMainCodeList"), "M" + Tag, "SysMainCodeEdit");
             Assert.Contains("类别代码已经存在", Post("SysMainCodeAddAction", "MainCode=M" + Tag));
             Assert.Contains("编辑成功", Post("SysMainCodeEditAction", "MainName=O" + Tag, main));
             Assert.Contains("O" + Tag, Get("SysClassCodeAdd", "M" + Tag));
@@ -91,7 +91,7 @@ namespace CYDAREL.OA.Sys.Tests
         {
             Assert.Contains("TableDescription", Get("SysTableAdd"));
             Assert.Contains("添加成功", Post("SysTableAddAction", "TableName=T" + Tag + "&TableDescription=D"));
-            var table = IdAfter(Get("SysTableList", None), "T" + Tag, "SysTableEdit");
+            var table = IdAfter(LastPage("SysTableList"), "T" + Tag, "SysTableEdit");
             Assert.Contains("value=\"T" + Tag + "\"", Get("SysTableEdit", table));
             Assert.Contains("value=\"" + table + "\"", Get("SysTableColumnAdd", (long?)table));
             Assert.Contains("添加成功", Post("SysTableColumnAddAction", "TableId=" + table + "&ColumnName=c" + Tag + "&ColumnDescription=d&ColumnType=number"));
@@ -124,7 +124,7 @@ namespace CYDAREL.OA.Sys.Tests
         {
             Assert.Contains("Description", Get("SysNewsAdd"));
             Assert.Contains("添加成功", Post("SysNewsAddAction", "Title=n" + Tag + "&Author=a&OnTop=true&Description=<p>body</p>", "<p>body</p>"));
-            var id = IdAfter(Get("SysNewsList", None), "n" + Tag, "SysNewsEdit");
+            var id = IdAfter(LastPage("SysNewsList"), "n" + Tag, "SysNewsEdit");
             Assert.Contains("<p>body</p>", Get("SysNewsView", id));
             Assert.Contains("编辑成功", Post("SysNewsEditAction", "Title=o" + Tag + "&Description=x", id, "<b>new</b>"));
             Assert.Contains("&lt;b&gt;new&lt;/b&gt;", Get("SysNewsEdit", id));
@@ -137,7 +137,7 @@ namespace CYDAREL.OA.Sys.Tests
             Assert.Contains("SelectReceiver", Get("SysMessageAdd"));
             Assert.Contains("请选择接收者", Post("SysMessageAddAction", "Title=x", "", "", "x", "y"));
             Assert.Contains("添加成功", Post("SysMessageAddAction", "Title=m" + Tag, "", "1", "m" + Tag, "memo" + Tag));
-            var id = IdAfter(Get("SysMessageList", None), "m" + Tag, "SysMessageDelete");
+            var id = IdAfter(LastPage("SysMessageList"), "m" + Tag, "SysMessageDelete");
             Assert.Contains("memo" + Tag, Get("SysMessageView", id));
             Assert.Contains("删除成功", Get("SysMessageDelete", id));
         }

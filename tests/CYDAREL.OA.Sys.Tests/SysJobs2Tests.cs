@@ -195,9 +195,9 @@ namespace CYDAREL.OA.Sys.Tests
             var id = IdOf(Get("SysLanguageList"), "SysLanguageView", "l" + Tag);
             Assert.Contains("l" + Tag, Get("SysLanguageView", (long?)id));
             Assert.Contains("value=\"9\"", Get("SysLanguageEdit", (long?)id));
-            Post("SysLanguageWordSave", "Category=c" + Tag + "&Name=w&Remark=text" + Tag, (long?)0, "w", "c" + Tag);
+            Post("SysLanguageWordSave", "Category=d" + Tag + "&Name=w&Remark=text" + Tag, (long?)0, "w", "d" + Tag);
             Assert.Contains("Ok", Get("SysLanguageRefresh", id));
-            var word = IdOf(Get("SysLanguageWordList", "w", "", "c" + Tag, "", null), "SysLanguageWordView", "w");
+            var word = IdOf(Get("SysLanguageWordList", "w", "", "d" + Tag, "", null), "SysLanguageWordView", "w");
             Assert.Contains("name=\"Content_" + id + "\" rows=\"3\" cols=\"60\">text" + Tag, Get("SysLanguageWordItemEdit", (long?)word));
             Get("SysLanguageWordDelete", (long?)word);
             Assert.Contains("删除成功", Get("SysLanguageDelete", (long?)id));

@@ -26,7 +26,9 @@ namespace CYDAREL.OA.Sys.Tests
             try
             {
                 Assert.Contains("必须填写备注信息", Post("SysTableAddAction", "TableName=v" + Tag + "&TableDescription=d"));
-                Assert.DoesNotContain("v" + Tag, Get("SysTableList", None));
+                Assert.Contains("\"Successful\":false", SysSite.Host.Run("Main", "ValidatorFormToJSON", "", "TableName=v", "SysTable"));
+                Assert.Contains("\"Successful\":true", SysSite.Host.Run("Main", "ValidatorFormToJSON", "", "Remark=r", "SysTable"));
+                Assert.DoesNotContain("v" + Tag, LastPage("SysTableList"));
             }
             finally
             {

@@ -14,10 +14,11 @@ namespace TORDALIN.Tests
     {
         public readonly string Pm, Pm3, Ht, Nobody;
         private readonly Process process;
+        private readonly string dir;
 
         public StandInFixture()
         {
-            var dir = Path.Combine(Path.GetTempPath(), "tordalin-tests-" + Guid.NewGuid().ToString("N"));
+            dir = Path.Combine(Path.GetTempPath(), "tordalin-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Environment.CurrentDirectory = dir;
             File.WriteAllText("config.json", "{\"RefreshTimerInterval\":1}");
@@ -30,6 +31,15 @@ namespace TORDALIN.Tests
                 Pm.Split(':')[1], Pm3.Split(':')[1], Ht.Split(':')[1])) { UseShellExecute = false, RedirectStandardOutput = true });
             // The stand-in prints one line per device once it listens.
             for (int i = 0; i < 3; i++) process.StandardOutput.ReadLine();
+            // A device's first answer waits on the stand-in's JIT, past GetIPData's one-second timeout.
+            foreach (var address in new[] { Pm, Pm3, Ht })
+            {
+                using (var client = new WebClient())
+                {
+                    client.Credentials = new NetworkCredential("admin", "admin");
+                    client.DownloadString("http://" + address + "/monitorjson");
+                }
+            }
         }
 
         private static int FreePort()
@@ -45,6 +55,7 @@ namespace TORDALIN.Tests
         {
             process.Kill();
             process.WaitForExit();
+            Directory.Delete(dir, true);
         }
     }
 }

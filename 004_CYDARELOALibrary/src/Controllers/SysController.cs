@@ -2096,8 +2096,8 @@ namespace CYDAREL.OA.Library.Controllers
 
             foreach (var word in words)
             {
-                //第一行是表头 逗号分隔的第一行只有一个元素CSV特有的问题
-                if (ext == ".csv" && words.IndexOf(word) == 0)
+                //第一行是表头（csv和xls都有）
+                if (words.IndexOf(word) == 0)
                     continue;
                 if (word.Count < 4 || (word.Count - 2) % 2 != 0)
                     return ShowMessage("错误的文件格式：" + word[1]);

@@ -12,7 +12,7 @@
 <% foreach (var v in CYDAREL.OA.BLL.BLLFactory.BF.Context.SiteVotes.Where(o => o.OnTop == true).OrderByDescending(o => o.Id).ToList()) { %>
 <h3>投票: <a href="/Web/VoteView/<%: v.Id %>"><%: v.Title %></a></h3>
 <form action="/Web/VoteAction/<%: v.Id %>" method="post">
-<% foreach (var i in CYDAREL.OA.BLL.BLLFactory.BF.Context.SiteVoteItems.Where(o => o.VoteId == v.Id).ToList()) { %>
+<% foreach (var i in CYDAREL.OA.BLL.BLLFactory.BF.Context.SiteVoteItems.Where(o => o.VoteId == v.Id).OrderBy(o => o.Id).ToList()) { %>
 <label><input type="radio" name="VoteItemId" value="<%: i.Id %>" /><%: i.Title %></label><br />
 <% } %>
 <input type="submit" value="投票" /> <a href="/Web/VoteView/<%: v.Id %>">查看结果</a>
