@@ -184,7 +184,7 @@ namespace CYDAREL.OA.Library.Tests
             File.WriteAllText(Path.Combine(queue, "1.msg"), "rcpt=" + other + "&status=2&from=someone@else&err_code=550");
             File.WriteAllText(Path.Combine(queue, "2.msg"), "rcpt=" + rcpt + "&status=2&from=oa@localhost&err_code=550&err_msg=no+such+user");
 
-            var rr = SysMailFailedHelper.HandleFailedData("rcpt=x@y&status=1&from=oa@localhost", "oa@localhost"); Assert.True(rr.Successful, "DIAG " + rr.Message);
+            Assert.Equal("DIAG", System.Configuration.ConfigurationManager.AppSettings["MNS.From"] + "|" + System.Configuration.ConfigurationManager.AppSettings["MNS.EndPoint"] + "|" + System.Configuration.ConfigurationManager.AppSettings["MNS.Enable"]);
             SysMailFailedHelper.Run();   // its endless reader thread ends when the site domain is unloaded
             var db = new GWOAEntities();
             for (var i = 0; i < 300 && !db.SysMailBlackLists.Any(o => o.Email == rcpt); i++)
