@@ -4,7 +4,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Threading;
-using System.Web;
 using CYDAREL.Basic.Helpers;
 using CYDAREL.OA.Library.Helpers;
 using CYDAREL.OA.Library.Helpers.Cache;
@@ -59,15 +58,16 @@ namespace CYDAREL.OA.Library.Tests
         static void Common_query_conditions_and_orders_from_the_session_filter_and_sort_the_pager_()
         {
             WebContext.Create(NewFolder());
-            CommonQueryHelper.AddCondition("SysRole", "Id", ">", "0", "0");
             CommonQueryHelper.AddOrder("SysRole", "Id", "desc");
-            Assert.Equal("Id > '0'", CommonQueryHelper.GetConditionSql("SysRole"));
-            Assert.Equal("Id desc", CommonQueryHelper.GetOrderSql("SysRole"));
-
             var pager = Pager.GetPager("SysRole", "", "Id", 1, 20, "");
             var ids = pager.DT.Rows.Cast<System.Data.DataRow>().Select(o => Convert.ToInt64(o["id"])).ToList();
             Assert.True(ids.Count >= 2);
             Assert.Equal(ids.OrderByDescending(o => o), ids);
+
+            CommonQueryHelper.AddCondition("SysRole", "Id", "<=", "1", "1");
+            Assert.Equal("Id <= '1'", CommonQueryHelper.GetConditionSql("SysRole"));
+            pager = Pager.GetPager("SysRole", "", "Id", 1, 20, "");
+            Assert.Equal(1L, Convert.ToInt64(pager.DT.Rows.Cast<System.Data.DataRow>().Single()["id"]));
 
             CommonQueryHelper.AddCondition("SysRole", "RoleName", "like", "x' or '1'='1", "x");
             pager = Pager.GetPager("SysRole", "", "Id", 1, 20, "");
@@ -184,9 +184,9 @@ namespace CYDAREL.OA.Library.Tests
             File.WriteAllText(Path.Combine(queue, "1.msg"), "rcpt=" + other + "&status=2&from=someone@else&err_code=550");
             File.WriteAllText(Path.Combine(queue, "2.msg"), "rcpt=" + rcpt + "&status=2&from=oa@localhost&err_code=550&err_msg=no+such+user");
 
-            Assert.Equal("DIAG", System.Configuration.ConfigurationManager.AppSettings["MNS.From"] + "|" + System.Configuration.ConfigurationManager.AppSettings["MNS.EndPoint"] + "|" + System.Configuration.ConfigurationManager.AppSettings["MNS.Enable"]);
-            SysMailFailedHelper.Run();   // its endless reader thread ends when the site domain is unloaded
             var db = new GWOAEntities();
+            Assert.False(db.SysMailBlackLists.Any(o => o.Email == rcpt));   // EF is set up before the reader thread uses it
+            SysMailFailedHelper.Run();   // its endless reader thread ends when the site domain is unloaded
             for (var i = 0; i < 300 && !db.SysMailBlackLists.Any(o => o.Email == rcpt); i++)
                 Thread.Sleep(200);
 
