@@ -72,6 +72,13 @@ insert into syssetting (title, key, value) values
     ('重置密码时的默认密码', 'Sys_DefaultPassword', '123456'),
     ('登录是否使用极验验证', 'Sys_LoginGeet', 'false');
 
+-- the rules ValidatorEntityFilter checks a guestbook message by (public and admin forms)
+insert into sysvalidatorentity (entityname, remark) values ('SiteGuestbook', '留言');
+insert into sysvalidatorconfig (entityname, fieldname, description, fieldtype, required, maxlength) values
+    ('SiteGuestbook', 'Title', '标题', 'String', true, 100),
+    ('SiteGuestbook', 'GuestName', '姓名', 'String', true, 50),
+    ('SiteGuestbook', 'Content', '内容', 'String', true, null);
+
 insert into syslanguage (id, name, remark, sortno, status) values (1, 'zh-cn', '简体中文', 1, true);
 
 insert into sysspace (id, domains, isdefault, lang, settings) values (1, 'localhost,127.0.0.1', true, 'zh-cn', '{}');

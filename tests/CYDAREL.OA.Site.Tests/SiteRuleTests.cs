@@ -31,7 +31,7 @@ namespace CYDAREL.OA.Site.Tests
         public void A_guestbook_message_needs_its_required_fields()
         {
             var page = Post("Web", "GuestbookAddAction", "Title=&GuestName=e" + Tag + "&Content=c");
-            Assert.Contains("必须填写", page);
+            Assert.Contains("必须填写标题信息", page);
             Assert.DoesNotContain("e" + Tag, Get("Web", "Guestbook", None));
         }
     }
