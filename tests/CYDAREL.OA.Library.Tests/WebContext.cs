@@ -1,19 +1,18 @@
 using System;
 using System.IO;
 using System.Text;
-using System.Reflection;
 using System.Web;
-using System.Web.Hosting;
 using System.Web.SessionState;
 using System.Xml.Linq;
+using CYDAREL.OA.Sys.Tests;
 
 namespace CYDAREL.OA.Library.Tests
 {
     /// <summary>
     /// Once System.Web's HttpRuntime is touched, Mono reads config as a web site's; so the tests run in an ASP.NET
-    /// application domain over a folder whose Web.config is this test config plus the given sections.
+    /// application domain (SysSite) over a folder whose Web.config is this test config plus the given sections.
     /// </summary>
-    public class Host : MarshalByRefObject
+    public static class Host
     {
         /// <summary>Runs the static method LibraryJobTests.{name} in a new site domain, then unloads it; its failure fails the caller.</summary>
         public static void Run(string name, string sectionDeclarations = null, string sections = null)
@@ -28,29 +27,9 @@ namespace CYDAREL.OA.Library.Tests
             config.Root.Add(XElement.Parse("<x>" + sections + "</x>").Elements());
             config.Save(Path.Combine(dir, "Web.config"));
 
-            var host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", dir);
-            string error;
-            try { error = host.Invoke(name); }
+            var host = SysSite.Create(dir);
+            try { SysSite.InSite(typeof(LibraryJobTests), name, host); }
             finally { AppDomain.Unload(host.Domain); Directory.Delete(dir, true); }
-            if (error != null)
-                throw new Exception(error);
-        }
-
-        public override object InitializeLifetimeService() { return null; }
-
-        public AppDomain Domain { get { return AppDomain.CurrentDomain; } }
-
-        public string Invoke(string name)
-        {
-            try
-            {
-                typeof(LibraryJobTests).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                return null;
-            }
-            catch (TargetInvocationException ex)
-            {
-                return ex.InnerException.ToString();
-            }
         }
     }
 
@@ -60,8 +39,7 @@ namespace CYDAREL.OA.Library.Tests
         public static HttpContext Create(string root, string fileField = null, string fileName = null, byte[] content = null)
         {
             var context = new HttpContext(new Request(root, fileField, fileName, content));
-            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            SessionStateUtility.AddHttpSessionStateToContext(context, SysSite.NewSession());
             HttpContext.Current = context;
             return context;
         }

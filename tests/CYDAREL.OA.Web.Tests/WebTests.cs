@@ -1,59 +1,34 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Web;
-using System.Web.Hosting;
 using System.Web.Mvc;
 using System.Web.Routing;
 using System.Web.SessionState;
 using CYDAREL.Basic.Helpers;
 using CYDAREL.OA.Library;
 using CYDAREL.OA.Library.Controllers;
+using CYDAREL.OA.Sys.Tests;
 using Xunit;
 
 namespace CYDAREL.OA.Web.Tests
 {
     /// <summary>
-    /// MainController's jobs through the controller, with a real HttpContext and session, against the database.
-    /// They run in an ASP.NET application domain over a folder with the site's web.config and dlls (Mono reads a
-    /// web request's config from there).
+    /// MainController's jobs through the controller, with a real HttpContext and session, against the database,
+    /// in the hosted web/ (SysSite; Mono reads a web request's config from the site's folder).
     /// </summary>
-    public class MainControllerTests : MarshalByRefObject
+    public class MainControllerTests
     {
-        static MainControllerTests site;
-
-        static void InSite(string name)
-        {
-            site = site ?? (MainControllerTests)ApplicationHost.CreateApplicationHost(typeof(MainControllerTests), "/",
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "site"));
-            var error = site.Invoke(name);
-            if (error != null)
-                throw new Exception(error);
-        }
-
-        public override object InitializeLifetimeService() { return null; }
-
-        public string Invoke(string name)
-        {
-            try { typeof(MainControllerTests).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); return null; }
-            catch (TargetInvocationException ex) { return ex.InnerException.ToString(); }
-        }
+        static void InSite(string name) { SysSite.InSite(typeof(MainControllerTests), name); }
 
         static HttpContext context;
         static StringWriter output;
 
         /// <summary>A new request (with the given cookies) in the given session, or in a new one.</summary>
-        static T Request<T>(HttpSessionStateContainer session = null, HttpCookieCollection cookies = null) where T : Controller, new()
+        static T Request<T>(HttpSessionStateContainer session = null, string cookies = null) where T : Controller
         {
-            context = new HttpContext(new SimpleWorkerRequest("Main/Index", "", output = new StringWriter()));
-            foreach (string name in cookies ?? new HttpCookieCollection())
-                context.Request.Cookies.Add(new HttpCookie(name, cookies[name].Value));
-            SessionStateUtility.AddHttpSessionStateToContext(context, session ?? new HttpSessionStateContainer(Guid.NewGuid().ToString(),
-                new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            HttpContext.Current = context;
-            var controller = new T();
-            controller.ControllerContext = new ControllerContext(new HttpContextWrapper(context), new RouteData(), controller);
+            var controller = (T)SysSite.Open(typeof(T).Name.Replace("Controller", ""), "Index", "", output = new StringWriter(), null, cookies, session ?? SysSite.NewSession());
+            context = HttpContext.Current;
             return controller;
         }
 
@@ -89,7 +64,7 @@ namespace CYDAREL.OA.Web.Tests
             var userId = (long)context.Session["UserId"];
             Assert.Equal(userId.ToString(), context.Response.Cookies["UserId"].Value);
 
-            Request<MainController>(cookies: context.Response.Cookies);
+            Request<MainController>(cookies: SysSite.Keep(null, context.Response.Cookies));
             new App().StartSession();
             Assert.Equal(userId, (long)context.Session["UserId"]);
         }
