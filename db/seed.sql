@@ -81,6 +81,27 @@ insert into sysvalidatorconfig (entityname, fieldname, description, fieldtype, r
 
 insert into syslanguage (id, name, remark, sortno, status) values (1, 'zh-cn', '简体中文', 1, true);
 
+-- the words LanguageHelper.GetString asks for ("{category}-{name}"), with the code's default text in zh-cn
+insert into syslanguageword (category, name, remark, contenttype, status) values
+    ('common', 'confirm', '确定', 'string', true),
+    ('common', 'loading', 'Loading.', 'string', true),
+    ('sys', 'access-denied', '无权访问。', 'string', true),
+    ('sys', 'data-error-retry', '数据错误，请重试', 'string', true),
+    ('sys', 'edit-success', '编辑成功', 'string', true),
+    ('sys', 'login-success', '登陆成功。', 'string', true),
+    ('sys', 'no-common-query', '没有提供该表的通用查询', 'string', true),
+    ('sys', 'page-fisrt', '首页', 'string', true),
+    ('sys', 'page-last', '尾页', 'string', true),
+    ('sys', 'page-next', '后一页', 'string', true),
+    ('sys', 'page-previous', '前一页', 'string', true),
+    ('sys', 'please-relogin', '请重新登陆。', 'string', true),
+    ('sys', 'redirecting-tip', '页面正在自动跳转,如果您的浏览器长时间无响应, 请点击这里。', 'string', true),
+    ('sys', 'reset-password-ok', '重设密码成功，新密码为{0}。', 'string', true),
+    ('sys', 'total-count', '总记录', 'string', true),
+    ('sys', 'total-page-count', '总页数', 'string', true),
+    ('sys', 'user-has-login-other', '本用户已从其他地方登录。', 'string', true);
+insert into syslanguageworditem (wordid, languageid, content) select id, 1, remark from syslanguageword;
+
 insert into sysspace (id, domains, isdefault, lang, settings) values (1, 'localhost,127.0.0.1', true, 'zh-cn', '{}');
 
 -- identities go on after the ids given here

@@ -117,6 +117,8 @@ namespace CYDAREL.OA.Sys.Tests
             Assert.Contains("stack", Get("SysErrorLogView", id));
             Assert.Contains("删除成功", Get("SysErrorLogDelete", id));
             Assert.Contains("清空数据成功", Get("SysErrorLogClear"));
+            Get("SysUserList", None);
+            Assert.DoesNotContain("SysErrorLogView/", Get("SysErrorLogList", None));
         }
 
         [Fact]
