@@ -3,11 +3,14 @@ using System.Collections.Specialized;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Text;
 using System.Threading;
+using System.Web;
 using CYDAREL.Basic.Helpers;
 using CYDAREL.OA.Library.Helpers;
 using CYDAREL.OA.Library.Helpers.Cache;
 using CYDAREL.OA.Models;
+using CYDAREL.OA.Sys.Tests;
 using Xunit;
 
 namespace CYDAREL.OA.Library.Tests
@@ -15,13 +18,6 @@ namespace CYDAREL.OA.Library.Tests
     /// <summary>One test per helper job of 004 (needs db/pg.sh start; the memcached test needs stubs/memcached.sh start).</summary>
     public class LibraryJobTests
     {
-        static string NewFolder()
-        {
-            var dir = Path.Combine(Path.GetTempPath(), "library-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         [Fact]
         public void Form_is_checked_against_the_rules_from_ValidatorEntityListCache() { Host.Run(nameof(Form_is_checked_against_the_rules_from_ValidatorEntityListCache_)); }
 
@@ -57,7 +53,7 @@ namespace CYDAREL.OA.Library.Tests
 
         static void Common_query_conditions_and_orders_from_the_session_filter_and_sort_the_pager_()
         {
-            WebContext.Create(NewFolder());
+            WebContext.Create();
             CommonQueryHelper.AddOrder("SysRole", "Id", "desc");
             var pager = Pager.GetPager("SysRole", "", "Id", 1, 20, "");
             var ids = pager.DT.Rows.Cast<System.Data.DataRow>().Select(o => Convert.ToInt64(o["id"])).ToList();
@@ -84,12 +80,12 @@ namespace CYDAREL.OA.Library.Tests
 
         static void Files_are_validated_uploaded_unzipped_and_deleted_()
         {
-            var root = NewFolder();
+            var root = HttpRuntime.AppDomainAppPath;
             var zip = new MemoryStream();
             using (var archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
             using (var writer = new StreamWriter(archive.CreateEntry("update/sql.txt").Open()))
                 writer.Write("select 1");
-            WebContext.Create(root, "File", "20300101000000.zip", zip.ToArray());
+            WebContext.Create(SysSite.Multipart("File@20300101000000.zip=" + Encoding.GetEncoding(28591).GetString(zip.ToArray())));
 
             Assert.True(FileHelper.ValidateFile("File", "zip"));
             Assert.False(FileHelper.ValidateFile("File", "csv,xls"));
@@ -132,7 +128,7 @@ namespace CYDAREL.OA.Library.Tests
 
         static void Captcha_code_in_the_session_is_accepted_and_a_wrong_one_refused_()
         {
-            var context = WebContext.Create(NewFolder());
+            var context = WebContext.Create();
             var image = ValidateCodeHelper.GetValidateCode(6, "ValidationCode");
             Assert.Equal(new byte[] { 0xFF, 0xD8 }, image.Take(2));
             var code = (string)context.Session["ValidationCode"];

@@ -1,3 +1,4 @@
+using CYDAREL.OA.Sys.Tests;
 using Xunit;
 
 namespace CYDAREL.OA.Site.Tests
@@ -61,7 +62,7 @@ namespace CYDAREL.OA.Site.Tests
             SubCategory(cat);
             Assert.Contains("value=\"" + cat + "01\" selected", Get("Site", "NewsAdd", cat + "01"));
             var id = AddNews(cat + "01", "n" + Tag);
-            Assert.Contains("保存成功", Post("Site", "NewsAddAction", Multipart("Title=o" + Tag), (long?)id, None));
+            Assert.Contains("保存成功", Post("Site", "NewsAddAction", SysSite.Multipart("Title=o" + Tag), (long?)id, None));
             var edit = Get("Site", "NewsEdit", (long?)id);
             Assert.Contains("value=\"o" + Tag + "\"", edit);
             Assert.Matches("/Uploads/News/images/\\d+\\.jpg", edit);

@@ -1,3 +1,4 @@
+using CYDAREL.OA.Sys.Tests;
 using Xunit;
 
 namespace CYDAREL.OA.Site.Tests
@@ -22,7 +23,7 @@ namespace CYDAREL.OA.Site.Tests
         public void A_news_image_must_be_a_jpg()
         {
             var cat = Category();
-            Assert.Contains("只能上传jpg格式图片", Post("Site", "NewsAddAction", Multipart("CategoryId=" + cat + "01", "Title=x" + Tag, "ImageData:x.png=png"), None, None));
+            Assert.Contains("只能上传jpg格式图片", Post("Site", "NewsAddAction", SysSite.Multipart("CategoryId=" + cat + "01", "Title=x" + Tag, "ImageData@x.png=png"), None, None));
             Assert.DoesNotContain("x" + Tag, Get("Site", "NewsList", None, cat, None, None, None));
             DeleteCategory(cat);
         }

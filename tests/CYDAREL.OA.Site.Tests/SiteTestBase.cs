@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Text;
 using System.Text.RegularExpressions;
 using CYDAREL.OA.Sys.Tests;
 using Xunit;
@@ -25,20 +24,6 @@ namespace CYDAREL.OA.Site.Tests
             return long.Parse(m.Groups[1].Value);
         }
 
-        /// <summary>A multipart body: "name=value" fields, and "name:file.ext=content" files (ASCII).</summary>
-        protected static string Multipart(params string[] parts)
-        {
-            var sb = new StringBuilder();
-            foreach (var p in parts)
-            {
-                var i = p.IndexOf('=');
-                var name = p.Substring(0, i).Split(':');
-                sb.Append("--xb\r\nContent-Disposition: form-data; name=\"" + name[0] + "\"");
-                if (name.Length > 1) sb.Append("; filename=\"" + name[1] + "\"\r\nContent-Type: application/octet-stream");
-                sb.Append("\r\n\r\n" + p.Substring(i + 1) + "\r\n");
-            }
-            return sb.Append("--xb--\r\n").ToString();
-        }
             static int categories;
 
         /// <summary>Adds a two-character news category (named "c" + Tag + code) and its code.</summary>
@@ -65,8 +50,8 @@ namespace CYDAREL.OA.Site.Tests
         /// <summary>Adds an on-top news article with a jpg image and an attachment "f" + Tag + ".txt"; returns its id.</summary>
         protected static long AddNews(string category, string title)
         {
-            Assert.Contains("保存成功", Post("Site", "NewsAddAction", Multipart("CategoryId=" + category, "Title=" + title, "Author=a",
-                "PubTime=" + System.DateTime.Now, "OnTop=true", "Description=body" + Tag, "ImageData:x.jpg=jpg", "File1:f" + Tag + ".txt=hello"), None, None));
+            Assert.Contains("保存成功", Post("Site", "NewsAddAction", SysSite.Multipart("CategoryId=" + category, "Title=" + title, "Author=a",
+                "PubTime=" + System.DateTime.Now, "OnTop=true", "Description=body" + Tag, "ImageData@x.jpg=jpg", "File1@f" + Tag + ".txt=hello"), None, None));
             return IdAfter(Get("Site", "NewsList", None, category, title, None, None), title, "Site/NewsEdit");
         }
 

@@ -11,21 +11,6 @@ namespace CYDAREL.OA.Sys.Tests
     {
         protected static readonly string Site = Path.Combine(Path.GetDirectoryName(new Uri(typeof(SysSite).Assembly.CodeBase).LocalPath), "site");
 
-        /// <summary>A multipart body: "name=value" fields and "name@file=content" files (one char per byte).</summary>
-        protected static string Multipart(params string[] fields)
-        {
-            var body = new StringBuilder();
-            foreach (var field in fields)
-            {
-                var name = field.Substring(0, field.IndexOf('='));
-                var file = name.Split('@');
-                body.Append("--sys2\r\nContent-Disposition: form-data; name=\"" + file[0] + "\"")
-                    .Append(file.Length > 1 ? "; filename=\"" + file[1] + "\"\r\nContent-Type: application/octet-stream" : "")
-                    .Append("\r\n\r\n" + field.Substring(name.Length + 1) + "\r\n");
-            }
-            return body + "--sys2--\r\n";
-        }
-
         /// <summary>The id in the "{action}/{id}" link whose text starts with text.</summary>
         protected static long IdOf(string html, string action, string text)
         {
@@ -42,14 +27,14 @@ namespace CYDAREL.OA.Sys.Tests
         public void Mail_is_drafted_sent_dealt_with_and_deleted()
         {
             Assert.Contains("SelectReceiver", Get("SysMailAdd"));
-            Assert.Contains("成功保存到草稿箱", Post("SysMailAddAction", Multipart("Title=d" + Tag, "UserIds=1", "IsSent=false", "File1@a.txt=hello" + Tag), null, "", "1"));
+            Assert.Contains("成功保存到草稿箱", Post("SysMailAddAction", SysSite.Multipart("Title=d" + Tag, "UserIds=1", "IsSent=false", "File1@a.txt=hello" + Tag), null, "", "1"));
             var mail = IdOf(Get("SysMailDraft", None), "SysMailEdit", "d" + Tag);
             var file = IdOf(Get("SysMailEdit", mail), "SysMailFileView", "a.txt");
-            Assert.Contains("发送公文成功", Post("SysMailEditAction", Multipart("Title=m" + Tag, "UserIds=1", "IsSent=true"), mail, "", "1"));
+            Assert.Contains("发送公文成功", Post("SysMailEditAction", SysSite.Multipart("Title=m" + Tag, "UserIds=1", "IsSent=true"), mail, "", "1"));
             var inbox = IdOf(Get("SysMailList", None, "0"), "SysMailView", "m" + Tag);
             Assert.Contains("a.txt", Get("SysMailView", inbox));
             Assert.Contains("hello" + Tag, Get("SysMailFileView", file));
-            Assert.Contains("邮件处理成功", Post("SysMailUserEditAction", Multipart("DealStatus=1", "Remark=r" + Tag, "File1@reply.txt=re"), inbox, (byte)1, "r" + Tag));
+            Assert.Contains("邮件处理成功", Post("SysMailUserEditAction", SysSite.Multipart("DealStatus=1", "Remark=r" + Tag, "File1@reply.txt=re"), inbox, (byte)1, "r" + Tag));
             Assert.Contains("m" + Tag, Get("SysMailSent", None));
             Assert.Contains("r" + Tag, Get("SysMailSentView", mail));
             Assert.Contains("reply.txt", Get("SysMailUserView", inbox));
@@ -124,7 +109,7 @@ namespace CYDAREL.OA.Sys.Tests
                     var text = Encoding.UTF8.GetBytes("insert into syssetting (title, key, value) values ('v', 'v" + Tag + "', '1')");
                     z.Write(text, 0, text.Length);
                 }
-            var package = Multipart("File@" + stamp + ".zip=" + Encoding.GetEncoding(28591).GetString(zip.ToArray()));
+            var package = SysSite.Multipart("File@" + stamp + ".zip=" + Encoding.GetEncoding(28591).GetString(zip.ToArray()));
             Assert.Contains("版本更新成功", Post("Version", package, "x"));
             Assert.Contains("当前版本 " + stamp, Get("Version"));
             Assert.True(File.Exists(Path.Combine(Site, "update", "v" + Tag + ".txt")));
@@ -217,7 +202,7 @@ namespace CYDAREL.OA.Sys.Tests
             Get("SysLanguageWordItemExport");
             var xls = File.ReadAllBytes(Path.Combine(Site, "uploads", "temp", "translate.xls"));
             Assert.Contains("保存成功", Post("SysLanguageWordItemSave", "Content_1=y", (long?)id, (bool?)true));
-            Assert.Contains("ok", Post("SysLanguageWordItemImport", Multipart("csvFile@translate.xls=" + Encoding.GetEncoding(28591).GetString(xls))));
+            Assert.Contains("ok", Post("SysLanguageWordItemImport", SysSite.Multipart("csvFile@translate.xls=" + Encoding.GetEncoding(28591).GetString(xls))));
             Assert.Contains("x" + Tag, Get("SysLanguageWordView", (long?)id));
             Assert.Contains("name=\"data\"", Get("SysLanguageWordItemBatch"));
             Assert.Contains("ok", Post("SysLanguageWordItemBatch", "data=b", "b" + Tag + "-k,batch" + Tag + "\r"));
@@ -259,19 +244,19 @@ namespace CYDAREL.OA.Sys.Tests
         [Fact]
         public void A_mail_to_nobody_is_refused()
         {
-            Assert.Contains("请选择收件人", Post("SysMailAddAction", Multipart("Title=x", "IsSent=true"), null, "", ""));
+            Assert.Contains("请选择收件人", Post("SysMailAddAction", SysSite.Multipart("Title=x", "IsSent=true"), null, "", ""));
         }
 
         [Fact]
         public void An_attachment_over_2M_is_refused()
         {
-            Assert.Contains("附件不能大于2M", Post("SysMailAddAction", Multipart("Title=x", "UserIds=1", "IsSent=true", "File1@big.bin=" + new string('x', 2048001)), null, "", "1"));
+            Assert.Contains("附件不能大于2M", Post("SysMailAddAction", SysSite.Multipart("Title=x", "UserIds=1", "IsSent=true", "File1@big.bin=" + new string('x', 2048001)), null, "", "1"));
         }
 
         [Fact]
         public void A_translation_file_with_an_unknown_word_is_refused()
         {
-            Assert.Contains("错误的标识：no-" + Tag, Post("SysLanguageWordItemImport", Multipart("csvFile@t.csv=id\r\nno-" + Tag + ",r,zh-cn,x\r\n")));
+            Assert.Contains("错误的标识：no-" + Tag, Post("SysLanguageWordItemImport", SysSite.Multipart("csvFile@t.csv=id\r\nno-" + Tag + ",r,zh-cn,x\r\n")));
         }
 
         [Fact]
