@@ -73,6 +73,35 @@ namespace CYDAREL.OA.Library.Tests
             CommonQueryHelper.ClearCondition("SysRole");
             CommonQueryHelper.ClearOrder("SysRole");
             Assert.Equal("", CommonQueryHelper.GetConditionSql("SysRole"));
+
+            // the page links keep the form's names and values as they were sent
+            WebContext.Create("a%3Cb=x+y%26z%7B");
+            Assert.Equal("/upload?Page={0}&a%3cb=x+y%26z%7b", WebHelper.GetPagerUrlWidthParm(), ignoreCase: true);
+        }
+
+        enum Level : byte { Low = 1, High = 2 }
+
+        [Fact]
+        public void Enum_drop_down_lists_a_byte_enum_with_its_value_selected()
+        {
+            var items = DropDownHelper.GetEnumSelectList<Level>(2);
+            Assert.Equal(new[] { "Low", "High" }, items.Select(o => o.Text));
+            Assert.Equal("2", items.Single(o => o.Selected).Value);
+        }
+
+        [Fact]
+        public void Caches_are_cleared_and_reloaded() { Host.Run(nameof(Caches_are_cleared_and_reloaded_)); }
+
+        static void Caches_are_cleared_and_reloaded_()
+        {
+            new SysSettingCache().Clear();
+            new SysUserListCache().Clear();
+            new SysUserInMenuListCache().Clear();
+            new SysDepartmentListCache().Clear();
+            Assert.NotEmpty(new SysSettingCache().CacheData);
+            Assert.NotEmpty(new SysUserListCache().CacheData);
+            Assert.NotEmpty(new SysUserInMenuListCache().CacheData);
+            Assert.NotNull(new SysDepartmentListCache().CacheData);
         }
 
         [Fact]

@@ -1,3 +1,5 @@
+using System.IO;
+using System.Web.Mvc;
 using CYDAREL.OA.Sys.Tests;
 using Xunit;
 
@@ -63,6 +65,7 @@ namespace CYDAREL.OA.Site.Tests
             Assert.Contains("value=\"" + cat + "01\" selected", Get("Site", "NewsAdd", cat + "01"));
             var id = AddNews(cat + "01", "n" + Tag);
             Assert.Contains("保存成功", Post("Site", "NewsAddAction", SysSite.Multipart("Title=o" + Tag), (long?)id, None));
+            Assert.Contains("不能上传该类型的附件", Post("Site", "NewsAddAction", SysSite.Multipart("File1@x" + Tag + ".aspx=<%= 1 %>"), (long?)id, None));
             var edit = Get("Site", "NewsEdit", (long?)id);
             Assert.Contains("value=\"o" + Tag + "\"", edit);
             Assert.Matches("/Uploads/News/images/\\d+\\.jpg", edit);
@@ -103,9 +106,22 @@ namespace CYDAREL.OA.Site.Tests
             Assert.Contains("w" + Tag, view);
             Assert.Contains("<td>green</td><td>1</td><td>25%</td>", view);
             Assert.Contains("删除成功", Get("Site", "VoteItemDelete", (long?)red));
+            SysSite.Host.Domain.SetData("vote", id);
+            SysSite.InSite(typeof(SiteJobTests), nameof(DeleteAsUserOfNoDepartment));
+            Assert.Contains("w" + Tag, Get("Site", "VoteList", None, None));
             Assert.DoesNotContain("green", Get("Site", "VoteView", (long?)id));
             Assert.Contains("删除成功", Get("Site", "VoteDelete", (long?)id));
             Assert.DoesNotContain("w" + Tag, Get("Site", "VoteList", None, None));
+        }
+
+        /// <summary>A user without "99.view-all-vote" and of no department deletes the poll (domain data "vote"): refused.</summary>
+        static void DeleteAsUserOfNoDepartment()
+        {
+            var site = (CYDAREL.OA.Library.Controllers.SiteController)SysSite.Open("Site", "VoteDelete", "", TextWriter.Null, null, null, SysSite.NewSession());
+            System.Web.HttpContext.Current.Session["UserId"] = -1L;
+            System.Web.HttpContext.Current.Session["DeptId"] = -1L;
+            var result = (ViewResult)site.VoteDelete((long)System.AppDomain.CurrentDomain.GetData("vote"));
+            Assert.Equal("数据错误，请重试！", ((CYDAREL.OA.Library.RedirectViewData)result.Model).Message);
         }
     }
 }

@@ -141,7 +141,18 @@ namespace CYDAREL.OA.Sys.Tests
             Assert.Contains("添加成功", Post("SysMessageAddAction", "Title=m" + Tag, "", "1", "m" + Tag, "memo" + Tag));
             var id = IdAfter(LastPage("SysMessageList"), "m" + Tag, "SysMessageDelete");
             Assert.Contains("memo" + Tag, Get("SysMessageView", id));
+            SysSite.Host.Domain.SetData("message", id);
+            SysSite.InSite(typeof(SysJobTests), nameof(DeleteAsAnotherUser));
             Assert.Contains("删除成功", Get("SysMessageDelete", id));
+        }
+
+        /// <summary>Another user deletes the message (domain data "message"): refused, as viewing it is.</summary>
+        static void DeleteAsAnotherUser()
+        {
+            var sys = (CYDAREL.OA.Library.Controllers.SysController)SysSite.Open("Sys", "SysMessageDelete", "", System.IO.TextWriter.Null, null, null, SysSite.NewSession());
+            System.Web.HttpContext.Current.Session["UserId"] = -1L;
+            var result = (System.Web.Mvc.ViewResult)sys.SysMessageDelete((long)System.AppDomain.CurrentDomain.GetData("message"));
+            Assert.Equal("无权查看该消息", ((CYDAREL.OA.Library.RedirectViewData)result.Model).Message);
         }
 
         [Fact]

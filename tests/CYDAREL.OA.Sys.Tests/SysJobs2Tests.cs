@@ -94,6 +94,11 @@ namespace CYDAREL.OA.Sys.Tests
             Get("DatabaseDeleteDBFile", "r" + Tag + ".bak");
             Get("DatabaseDeleteDBFile", name);
             Assert.DoesNotContain(name, Get("Database"));
+            // an id naming a file outside the backup folder reaches only the folder's own file of that name
+            File.WriteAllText(Path.Combine(Site, "o" + Tag + ".bak"), "outside");
+            Assert.NotNull(Record.Exception(() => Get("DatabaseDownloadDBFile", "../o" + Tag + ".bak")));
+            Get("DatabaseDeleteDBFile", "../o" + Tag + ".bak");
+            Assert.True(File.Exists(Path.Combine(Site, "o" + Tag + ".bak")));
         }
 
         [Fact]
@@ -115,6 +120,16 @@ namespace CYDAREL.OA.Sys.Tests
             Assert.True(File.Exists(Path.Combine(Site, "update", "v" + Tag + ".txt")));
             Assert.Contains("删除成功", Get("SysSettingDelete", IdAfter(Get("SysSetting"), "v" + Tag, "SysSettingDelete")));
             Assert.Contains("已经更新过该更新包", Post("Version", package, "x"));
+            // a package whose sql fails is reported and leaves the version as it was
+            zip = new MemoryStream();
+            using (var z = new ZipOutputStream(zip))
+            {
+                z.PutNextEntry(new ZipEntry("update/sql.txt"));
+                z.Write(Encoding.UTF8.GetBytes("insert into no_such_table values (1)"), 0, 36);
+            }
+            var later = DateTime.Now.AddYears(51).ToString("yyyyMMddHHmmss");
+            Assert.Contains("升级sql执行出错", Post("Version", SysSite.Multipart("File@" + later + ".zip=" + Encoding.GetEncoding(28591).GetString(zip.ToArray())), "x"));
+            Assert.Contains("当前版本 " + stamp, Get("Version"));
             Assert.Contains("<configuration>", Get("BackupConfig"));
         }
 

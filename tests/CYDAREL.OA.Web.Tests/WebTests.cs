@@ -8,6 +8,7 @@ using System.Web.SessionState;
 using CYDAREL.Basic.Helpers;
 using CYDAREL.OA.Library;
 using CYDAREL.OA.Library.Controllers;
+using CYDAREL.OA.Library.Helpers;
 using CYDAREL.OA.Sys.Tests;
 using Xunit;
 
@@ -99,8 +100,22 @@ namespace CYDAREL.OA.Web.Tests
             }
             finally
             {
-                Assert.Equal("密码修改成功", Shown(main.ChangePasswordAction("newpass1", "admin123", "admin123")).Message);
+                var result = UserHelper.ChangePassword((long)context.Session["UserId"], "newpass1", "admin123", "admin123");
+                Assert.Equal("密码修改成功", result.Message);
+                Assert.True(result.Successful);
             }
+        }
+
+        [Fact]
+        public void Captchas_KeepTheirLength_WhateverLengthIsAsked() { InSite(nameof(CaptchaLengthJob)); }
+
+        static void CaptchaLengthJob()
+        {
+            var main = Request<MainController>();
+            try { main.ValidationCode(1); } catch (System.Threading.ThreadAbortException) { System.Threading.Thread.ResetAbort(); }
+            Assert.Equal(4, ((string)context.Session["ValidationCode"]).Length);
+            main.GetValidateCode("ValidationCode", 1);
+            Assert.Equal(6, ((string)context.Session["ValidationCode"]).Length);
         }
 
         [Fact]

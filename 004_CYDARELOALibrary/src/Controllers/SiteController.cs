@@ -371,7 +371,8 @@ namespace CYDAREL.OA.Library.Controllers
 
            entity_rw.SaveChanges();
 
-           SaveNewsAttachments(entity.Id, Request.Files);
+           var attachmentResult = SaveNewsAttachments(entity.Id, Request.Files);
+           if (!attachmentResult.Successful) return ShowMessage(attachmentResult.Message);
 
            return RedirectUrl("保存成功！", string.Format("/site/NewsList?CategoryId={0}", entity.CategoryId.Substring(0, 2)));
         }
@@ -431,6 +432,13 @@ namespace CYDAREL.OA.Library.Controllers
                         continue; //非文件域
                     if (string.IsNullOrEmpty(file.FileName))
                         continue; //空上传域
+                    if (new[] { ".asp", ".aspx", ".ascx", ".ashx", ".asmx", ".asax", ".axd", ".cshtml", ".vbhtml", ".svc", ".rem", ".soap", ".config" }
+                        .Contains(Path.GetExtension(file.FileName).ToLower()))
+                    {
+                        result.Successful = false;
+                        result.Message = "不能上传该类型的附件";
+                        return result;
+                    }
                     if (file.ContentLength > 10240000)
                     {
                         result.Successful = false;
@@ -558,7 +566,7 @@ namespace CYDAREL.OA.Library.Controllers
 
             SiteVoteItem entity = rw.SiteVoteItems.FirstOrDefault(o => o.Id == Id);
 
-            if (entity == null)
+            if (entity == null || !IsMyDepartmentVote(entity.SiteVote))
             {
                 return ShowMessage("数据错误，请重试！");
             }
@@ -587,6 +595,7 @@ namespace CYDAREL.OA.Library.Controllers
                 rw.SiteVotes.AddObject(vote);
                 rw.SaveChanges();
             }
+            else if (!IsMyDepartmentVote(vote)) return ShowMessage("数据错误，请重试！");
             else UpdateModel(vote, new string[] { "title","PoliceStationId","OnTop" });
 
             string rows = Request["DtlId"].ToString();
@@ -601,7 +610,7 @@ namespace CYDAREL.OA.Library.Controllers
                 {
                     //判断是否已有本项
                     long dtlId = rw_item.ToLong();
-                    SiteVoteItem entity = rw.SiteVoteItems.FirstOrDefault(o => o.Id == dtlId);
+                    SiteVoteItem entity = rw.SiteVoteItems.FirstOrDefault(o => o.Id == dtlId && o.VoteId == vote.Id);
                     if (entity == null)
                     {
                         entity = new SiteVoteItem();
@@ -622,6 +631,14 @@ namespace CYDAREL.OA.Library.Controllers
 
 
 
+        /// <summary>
+        /// 没有查看全部投票权限时，只能维护本部门的投票（与VoteList的条件相同）
+        /// </summary>
+        private static bool IsMyDepartmentVote(SiteVote vote)
+        {
+            return vote != null && (Helpers.UserHelper.HasPermission("99.view-all-vote") || vote.DepartmentId == Helpers.UserHelper.CurrentDeptId);
+        }
+
         public ActionResult VoteList(long? Page,long? PoliceStationId)
         {
             string condition = "";
@@ -636,7 +653,7 @@ namespace CYDAREL.OA.Library.Controllers
             GWOAEntities rw = BF.Context;
             SiteVote entity = rw.SiteVotes.FirstOrDefault(o=>o.Id==Id);
 
-            if (entity == null)
+            if (entity == null || !IsMyDepartmentVote(entity))
             {
                 return ShowMessage("数据错误，请重试！");
             }

@@ -728,7 +728,7 @@ namespace CYDAREL.OA.Library.Controllers
                 return ShowResult(Result);
             var Entity = Result.Data;
             UpdateModel(Entity, Request.Form.AllKeys);
-            Entity.Description = Description.Replace("\r", "").Replace("\n", "").Replace("'", "\"");
+            Entity.Description = (Description ?? "").Replace("\r", "").Replace("\n", "").Replace("'", "\"");
 
             var SaveResult = BF.SysNewsBLL.Save(Entity);
             return ShowResult(SaveResult, MessageConstants.EDIT_SUCCESS);
@@ -783,6 +783,9 @@ namespace CYDAREL.OA.Library.Controllers
 
         public ActionResult SysMessageDelete(long Id)
         {
+            var Detail = BF.SysMessageBLL.GetMessageDetail(Id, CurrentUserId);
+            if (!Detail.Successful)
+                return ShowMessage(Detail.Message);
             var Result = BF.SysMessageBLL.Delete(Id);
             return ShowResult(Result, MessageConstants.DELETE_SUCCESS);
         }
@@ -1283,7 +1286,7 @@ namespace CYDAREL.OA.Library.Controllers
         /// <returns></returns>
         public ActionResult DatabaseDeleteDBFile(string id)
         {
-            FileHelper.DeleteFile(Path.Combine(DatabasePath, id));
+            FileHelper.DeleteFile(Path.Combine(DatabasePath, Path.GetFileName(id)));
             return RedirectUrl("删除备份成功", "/sys/database");
         }
 
@@ -1293,7 +1296,7 @@ namespace CYDAREL.OA.Library.Controllers
         /// <returns></returns>
         public ActionResult DatabaseDownloadDBFile(string id)
         {
-            return base.File(Path.Combine(DatabasePath, id), "application");
+            return base.File(Path.Combine(DatabasePath, Path.GetFileName(id)), "application");
         }
 
         /// <summary>
@@ -1302,7 +1305,7 @@ namespace CYDAREL.OA.Library.Controllers
         /// <returns></returns>
         public ActionResult DatabaseRestoreDBFile(string id)
         {
-            var result = DBHelper.RestoreDatabase(Path.Combine(DatabasePath, id));
+            var result = DBHelper.RestoreDatabase(Path.Combine(DatabasePath, Path.GetFileName(id)));
             if (!result) return ShowMessage("还原出错，请重试");
             CacheHelper.ClearAllCache();
             return RedirectUrl("还原成功", "/sys/database");
@@ -1351,8 +1354,6 @@ namespace CYDAREL.OA.Library.Controllers
             {
                 return ShowMessage(unzipResult.Message);
             }
-            //覆盖文件并更新版本号
-            System.IO.File.WriteAllText(filepath, string.Format("{0:yyyyMMddHHmmss}", fileTime));
             //执行升级sql   
             var sqlpath = Server.MapPath("/update/sql.txt");
             if (System.IO.File.Exists(sqlpath))
@@ -1361,11 +1362,13 @@ namespace CYDAREL.OA.Library.Controllers
                 {
                     DBHelper.ExecuteSqlTran(System.IO.File.ReadAllText(sqlpath));
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    return ShowMessage("升级sql执行出错：" + ex.Message);
                 }
             }
+            //覆盖文件并更新版本号
+            System.IO.File.WriteAllText(filepath, string.Format("{0:yyyyMMddHHmmss}", fileTime));
             return RedirectUrl("版本更新成功", "/sys/version");
         }
 
@@ -2100,7 +2103,7 @@ namespace CYDAREL.OA.Library.Controllers
                 if (words.IndexOf(word) == 0)
                     continue;
                 if (word.Count < 4 || (word.Count - 2) % 2 != 0)
-                    return ShowMessage("错误的文件格式：" + word[1]);
+                    return ShowMessage("错误的文件格式：" + string.Join(",", word));
                 var dbword = dbwords.FirstOrDefault(o => o.Category + "-" + o.Name == word[0]);
                 //如果没找到该词，提示错误
                 if (dbword == null)

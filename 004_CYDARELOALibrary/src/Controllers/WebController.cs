@@ -21,6 +21,8 @@ namespace CYDAREL.OA.Library.Controllers
         }
         public ActionResult Content(string Id)
         {
+            if (string.IsNullOrEmpty(Id))
+                return ShowMessage("错误的数据");
             return View("SiteContent/Content", CacheHelper.SiteContentList.FirstOrDefault(o => o.Keyword.ToLower() == Id.ToLower()));
         }
         public ActionResult NewsList(string id, long? Page)
@@ -41,7 +43,7 @@ namespace CYDAREL.OA.Library.Controllers
                 return ShowMessage("请输入查询内容");
             string safeTitle = title.Replace("'", "''");
             string condition = "(title like '%" + safeTitle + "%' or description like '%" + safeTitle + "%')";
-            string vars = string.Format("title={0}&cid={1}",title,cId);
+            string vars = string.Format("title={0}&cid={1}", HttpUtility.UrlEncode(title), HttpUtility.UrlEncode(cId));
             if (!string.IsNullOrEmpty(cId))
                 condition += string.Format(" and len(CategoryId) =4 and left(CategoryId,2) = '{0}' ", cId.Replace("'", "''"));
             return View("sitenews/NewsSearch", Pager.GetPager("SiteNews", condition, "PubTime Desc", Page, 30, "/Web/NewsSearch?Page={0}&" + vars));
@@ -81,7 +83,7 @@ namespace CYDAREL.OA.Library.Controllers
             {
                 return ShowMessage("该文件不存在！");
             }
-            string contentType = string.IsNullOrEmpty(file.ContentType) ? "application" : file.ContentType;
+            string contentType = string.IsNullOrEmpty(file.ContentType) ? "application/octet-stream" : file.ContentType;
             if (!System.IO.File.Exists(Server.MapPath(file.Url)))
                 return ShowMessage("文件不存在。");
             return File(Server.MapPath(file.Url), contentType, Url.Encode(file.Name));
@@ -107,18 +109,18 @@ namespace CYDAREL.OA.Library.Controllers
         {
             var context = BF.Context;
             string votes = Request.Cookies["vote"]==null? "":Request.Cookies["vote"].Value;
-            if (votes == Id.ToString())
+            if (votes.Split(',').Contains(Id.ToString()))
                 return ShowMessage("您已经投过票了");
             SiteVote vote = context.SiteVotes.FirstOrDefault(o => o.Id == Id);
             if (vote == null)
                 return ShowMessage("错误的数据");
 
-            SiteVoteItem voteItem = context.SiteVoteItems.FirstOrDefault(o => o.Id == VoteItemId);
+            SiteVoteItem voteItem = context.SiteVoteItems.FirstOrDefault(o => o.Id == VoteItemId && o.VoteId == vote.Id);
             if (voteItem == null)
                 return ShowMessage("错误的数据");
             voteItem.Count = voteItem.Count + 1;
             context.SaveChanges();
-            Response.Cookies["vote"].Value = Id.ToString();
+            Response.Cookies["vote"].Value = votes == "" ? Id.ToString() : votes + "," + Id;
             Response.Cookies["vote"].Expires = DateTime.Now.AddYears(1);
             return RedirectUrl("投票成功", "/web/voteview/" + vote.Id.ToString());
         }
@@ -171,7 +173,7 @@ namespace CYDAREL.OA.Library.Controllers
         public void LogOut()
         {
             UserHelper.LogOut();
-            Response.Write(string.Format(string.Format("<script>parent.location.href=\"/Main/Login/{0}\";</script>", HttpUtility.JavaScriptStringEncode(Convert.ToString(UserHelper.LoginType)))));
+            Response.Write(string.Format("<script>parent.location.href=\"/Main/Login/{0}\";</script>", HttpUtility.JavaScriptStringEncode(Convert.ToString(UserHelper.LoginType))));
         }
         public ActionResult Login(string id)
         {
@@ -234,7 +236,7 @@ namespace CYDAREL.OA.Library.Controllers
         }
         public ActionResult ValidationCode(int? id)
         {
-            id = id ?? 4;
+            id = Math.Min(Math.Max(id ?? 4, 4), 5);
             Response.ContentType = "image/gif";
             System.Drawing.Bitmap image = new System.Drawing.Bitmap(200, 60);
             System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image);
@@ -247,7 +249,7 @@ namespace CYDAREL.OA.Library.Controllers
             StringBuilder vText = new StringBuilder();
             for (int i = 0; i < id; i++)
             {
-                vText.Append(allText.Substring(NextSecure(rng, allText.Length - 1), 1));
+                vText.Append(allText.Substring(NextSecure(rng, allText.Length), 1));
                 g.DrawString(vText[vText.Length - 1].ToString(), f, new System.Drawing.SolidBrush(System.Drawing.Color.Blue), i * 38, r.Next(0, 15));
             }
             System.Drawing.Pen p1 = new System.Drawing.Pen(new System.Drawing.SolidBrush(System.Drawing.Color.Blue), 2f);
@@ -256,6 +258,7 @@ namespace CYDAREL.OA.Library.Controllers
                 g.DrawLine(p1, new System.Drawing.Point(r.Next(0, 199), r.Next(0, 59)), new System.Drawing.Point(r.Next(0, 199), r.Next(0, 59)));
             }
             image.Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Gif);
+            p1.Dispose(); f.Dispose(); g.Dispose(); image.Dispose();
             Session["ValidationCode"] = vText.ToString();
             Response.End();
             return null;
@@ -335,7 +338,7 @@ namespace CYDAREL.OA.Library.Controllers
 
         public ActionResult GetValidateCode(string id,int length=6)
         {
-            return File(ValidateCodeHelper.GetValidateCode(length, id), "image/jpeg");
+            return File(ValidateCodeHelper.GetValidateCode(Math.Max(length, 6), id), "image/jpeg");
         }
         public ActionResult TestCode(string id,string code)
         {

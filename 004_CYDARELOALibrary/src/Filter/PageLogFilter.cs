@@ -34,7 +34,7 @@ namespace CYDAREL.OA.Library.Filter
                 pages = HttpContext.Current.Session["Pages"] as List<string>;
             try
             {
-                if (pages.Count > 1)
+                if (pages.Count > 0)
                 {
                     if (pages[pages.Count - 1] == url)
                         return;

@@ -31,9 +31,11 @@ namespace CYDAREL.OA.Library.Helpers
         /// <returns>符合类列表</returns>
         public static List<SysClassCode> GetClassCodeList(string pMainCode)
         {
-            // The ClassName of each shared cached entity is overwritten with the translated text,
-            // so the cached list keeps the last language that was resolved.
-            var list =CYDAREL.OA.Library.Helpers.CacheHelper.SysClassCodeList.Where(o => o.MainCode == pMainCode).OrderBy(o => o.SortNo).ToList();
+            // Copies of the shared cached entities get the translated text, so the cache keeps its own names.
+            var list =CYDAREL.OA.Library.Helpers.CacheHelper.SysClassCodeList.Where(o => o.MainCode == pMainCode).OrderBy(o => o.SortNo)
+                .Select(o => new SysClassCode { Id = o.Id, MainCode = o.MainCode, ClassCode = o.ClassCode, ClassName = o.ClassName, SortNo = o.SortNo,
+                    CharOne = o.CharOne, CharTwo = o.CharTwo, IntOne = o.IntOne, IntTwo = o.IntTwo, FloatOne = o.FloatOne, FloatTwo = o.FloatTwo,
+                    TimeOne = o.TimeOne, TimeTwo = o.TimeTwo }).ToList();
             foreach (var m in list)
             {                
                 // The resource key has the form "data-{MainCode}-{ClassCode}"; for example

@@ -51,9 +51,7 @@ namespace CYDAREL.OA.Library.Helpers
         private static List<SelectListItem> GetEnumSelectList(Type pType, byte? pValue)
         {
             var enumNames = Enum.GetNames(pType);
-            // The "as int[]" cast yields null for enums whose underlying type is not int, which
-            // then fails when iterated.
-            var enumVs = Enum.GetValues(pType) as int[];
+            var enumVs = Enum.GetValues(pType).Cast<object>().Select(o => Convert.ToInt32(o)).ToArray();
 
             // This builds every name-value pair, then keeps only the pair where the value sits at
             // the same index as the name, so n names give n items after filtering n×n pairs.

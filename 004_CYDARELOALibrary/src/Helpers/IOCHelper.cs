@@ -12,13 +12,14 @@ namespace CYDAREL.OA.Library.Helpers
         /// 容器
         /// </summary>
         private static IContainer _Container = null;
+        private static readonly object _Lock = new object();
         /// <summary>
         /// 获取容器
         /// </summary>
         public static IContainer GetContainer()
         {
-            // The container is built lazily from the "autofac" config section; the null check has
-            // no lock.
+            // The container is built lazily from the "autofac" config section, once, under a lock.
+            lock (_Lock)
             if (_Container == null)
             {
                 ContainerBuilder builder = new ContainerBuilder();

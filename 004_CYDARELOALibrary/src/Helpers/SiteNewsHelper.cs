@@ -34,7 +34,7 @@ namespace CYDAREL.OA.Library.Helpers
         public static string GetNewsCategoryName(string cId, long? spaceId = null)
         {
             var SiteNewsCategory = GetNewsCategory(cId, spaceId);
-            if (SiteNewsCategory == null)
+            if (SiteNewsCategory == null || SiteNewsCategory.Id == 0)
                 return "默认分类";
             return SiteNewsCategory.Name;
         }

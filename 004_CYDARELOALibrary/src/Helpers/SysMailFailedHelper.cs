@@ -54,7 +54,7 @@ namespace CYDAREL.OA.Library.Helpers
                 Aliyun.MNS.Queue queue = client.GetNativeQueue(queueName);
 
                 // Loops forever; a failed receive (for example an empty queue after the 30 second
-                // wait) is swallowed and the loop simply polls again.
+                // wait) is swallowed and the loop polls again after a pause.
                 while (true)
                 {
                     try
@@ -75,6 +75,7 @@ namespace CYDAREL.OA.Library.Helpers
                     }
                     catch (Exception)
                     {
+                        System.Threading.Thread.Sleep(5000);
                     }
                 }
             }

@@ -10,13 +10,15 @@ namespace CYDAREL.OA.Library.Helpers
     public class UnityHelper
     {
         private static IUnityContainer container;
+        private static readonly object containerLock = new object();
         /// <summary>
         /// 获取Unity容器
         /// </summary>
         /// <returns></returns>
         public static IUnityContainer GetContainer()
         {
-            // Built once from the "unity" config section, with the same unlocked lazy check.
+            // Built once from the "unity" config section, under a lock.
+            lock (containerLock)
             if (container == null)
             {
                 container = new UnityContainer();

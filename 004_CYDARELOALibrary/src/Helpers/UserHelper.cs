@@ -123,6 +123,7 @@ namespace CYDAREL.OA.Library.Helpers
             SysUser user = userBLL.Get(pId).Data;
             user.Password = pNewPassword.ToSHAString();
             userBLL.Save(user);
+            result.Successful = true;
             result.Message = "密码修改成功";
             return result;
         }

@@ -28,8 +28,7 @@ namespace CYDAREL.OA.Library.Helpers
                 if (!string.IsNullOrEmpty(key) && key.ToLower() != "page")
                 {
                     var value = HttpContext.Current.Request[key];
-                    value = HttpUtility.HtmlEncode(value);
-                    pagerUrl += string.Format("&{0}={1}", key, value);
+                    pagerUrl += string.Format("&{0}={1}", HttpUtility.UrlEncode(key), HttpUtility.UrlEncode(value));
                 }
 
             }

@@ -23,7 +23,7 @@ namespace CYDAREL.OA.Library.Helpers.Cache
 
         public void Clear()
         {
-            HttpRuntime.Cache[CACHENAME] = null;
+            HttpRuntime.Cache.Remove(CACHENAME);
         }
 
         public Dictionary<string, string> CacheData

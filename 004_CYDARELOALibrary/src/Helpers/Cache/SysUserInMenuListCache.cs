@@ -17,7 +17,7 @@ namespace CYDAREL.OA.Library.Helpers.Cache
 
         public void Clear()
         {
-            HttpRuntime.Cache[CACHENAME] = null;
+            HttpRuntime.Cache.Remove(CACHENAME);
         }
 
         public List<CYDAREL.OA.Models.v_SysUserInMenu> CacheData
