@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using CYDAREL.Basic.Helpers;
+using NPOI.HSSF.UserModel;
 using Xunit;
 
 namespace CYDAREL.Basic.Tests
@@ -33,6 +35,21 @@ namespace CYDAREL.Basic.Tests
             var read = CsvHelper.Read(Path.Combine(Path.GetTempPath(), "no-such-file.csv"));
             Assert.False(read.Successful);
             Assert.False(string.IsNullOrEmpty(read.Message));
+        }
+
+        [Fact]
+        public void ExcelReadKeepsTheRowsAfterBlankOnes()
+        {
+            var file = Path.GetTempFileName();
+            var wb = new HSSFWorkbook();
+            var ws = wb.CreateSheet("translate");
+            ws.CreateRow(0).CreateCell(0).SetCellValue("Name");
+            ws.CreateRow(3).CreateCell(0).SetCellValue("last");
+            using (var stream = File.Create(file)) wb.Write(stream);
+
+            var read = ExcelHelper.Read(file);
+            Assert.True(read.Successful, read.Message);
+            Assert.Equal(new[] { "Name", "last" }, read.Data.Select(row => row[0]));
         }
     }
 }

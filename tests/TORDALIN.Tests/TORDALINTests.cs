@@ -34,9 +34,9 @@ namespace TORDALIN.Tests
             }
         }
 
-        private static UCPanel ShowPanel()
+        private static UCPanel ShowPanel(int width = 1290)
         {
-            var form = new Form() { ClientSize = new System.Drawing.Size(1290, 700) };
+            var form = new Form() { ClientSize = new System.Drawing.Size(width, 700) };
             var panel = new UCPanel() { Dock = DockStyle.Fill };
             form.Controls.Add(panel);
             form.Show();
@@ -166,6 +166,19 @@ namespace TORDALIN.Tests
             Assert.Equal("1", Find<Label>(panel, "ColorLabel4").Text);
             Assert.Equal("Total: 3", Find<Label>(panel, "mTotalCountLabel").Text);
             Assert.Equal("C", Find<UCBlock>(panel, "uc2").Data.SN);
+            panel.FindForm().Close();
+        }
+
+        [Fact]
+        public void NarrowPanelLoadsItsTilesAndARefreshDisposesTheOldView()
+        {
+            var panel = ShowPanel(240);
+            var tile = Find<UCBlock>(panel, "uc11");
+            var sn = new SNData() { SN = "A", LastTime = DateTime.Now, Data = new decimal?[2] };
+            tile.RefreshData(sn);
+            var view = Find<Panel>(tile, "mContainerPanel").Controls.OfType<BaseShow>().Single();
+            tile.RefreshData(sn);
+            Assert.True(view.IsDisposed);
             panel.FindForm().Close();
         }
     }

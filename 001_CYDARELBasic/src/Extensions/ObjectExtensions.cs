@@ -127,7 +127,7 @@ namespace CYDAREL.Basic.Extensions
         public static int? ToNullInt(this object s)
         {
             var r = ToNullDecimal(s);
-            if (r == null) return null;
+            if (r == null || r < int.MinValue || r > int.MaxValue) return null;
 
             return (int) r.Value;
         }
@@ -354,7 +354,7 @@ namespace CYDAREL.Basic.Extensions
         public static IOrderedQueryable<TSource> OrderBy<TSource>(this IQueryable<TSource> query, string propertyName)
         {
             string sort = "OrderBy";
-            if (propertyName.Contains(" desc"))
+            if (propertyName.ToLower().Contains(" desc"))
             {
                 sort = "OrderByDescending";
             }

@@ -45,7 +45,7 @@ namespace CYDAREL.Basic.Extensions
             List<string> EmailList = new List<string>();
             // A null input throws here, so callers must pass at least an empty string.
             var emails = sInput.Split(splitChar);
-            if (emails.Length == 0 || emails[0].IsNullOrEmpty()) //如果长度是0
+            if (emails.Length == 0 || emails[0].Trim().IsNullOrEmpty()) //如果长度是0
             {
                 if (!allowZero)
                 {
@@ -247,11 +247,12 @@ namespace CYDAREL.Basic.Extensions
             while (index < MaxIndex)
             {
                 string s = content.Substring(index, 1);
-                if (s == "<")
+                // A "<" with no ">" after it opens no tag and is taken as text.
+                if (s == "<" && content.IndexOf(">", index) > index)
                 {
-                    // Reads three characters after "<"; a tag this close to the end of the string
-                    // throws.
-                    string t = content.Substring(index + 1, 3).ToLower();
+                    // Reads up to three characters after "<", fewer for a tag this close to the end
+                    // of the string.
+                    string t = content.Substring(index + 1, Math.Min(3, MaxIndex - index - 1)).ToLower();
                     // Matches "<p" and "<p>" but not "<pre", which falls to the default branch and
                     // is kept.
                     if (t.IndexOf("p") == 0 && t.IndexOf("pre") != 0)
@@ -346,8 +347,7 @@ namespace CYDAREL.Basic.Extensions
                         // and close pairs stay matched.
                         stringBuilder.Append(content.Substring(index, Convertindex - index));
                     }
-                    // A tag with no ">" after it makes IndexOf return -1; this moves the scan one
-                    // step on so the loop still ends.
+                    // Keeps the scan moving on, so the loop always ends.
                     if (Convertindex <= index) Convertindex = index + 1;
                     index = Convertindex;
                 }

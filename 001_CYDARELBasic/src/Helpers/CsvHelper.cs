@@ -23,10 +23,7 @@ namespace CYDAREL.Basic.Helpers
                     }
 
                     //移除没有资料的最后一列
-                    if (i > 0)
-                    {
-                        dataList.RemoveAt(dataList.Count - 1);
-                    }
+                    dataList.RemoveAt(dataList.Count - 1);
                 }
 
 

@@ -21,7 +21,7 @@ namespace CYDAREL.Basic.Helpers
 
                 if (sheet != null)
                 {
-                    var rowCount = sheet.PhysicalNumberOfRows + 1;
+                    var rowCount = sheet.LastRowNum + 1;
                     for (var i = 0; i < rowCount; i++)
                     {
                         var row = sheet.GetRow(i); //获取第i行

@@ -53,9 +53,10 @@ namespace TORDALIN.UC
         void SetData(SNData data)
         {
             mContainerPanel.Visible = true;
-            // Drop the previous view first, or each refresh would stack another one inside the
-            // container.
+            // Drop and dispose the previous view first, or each refresh would stack another one
+            // inside the container or keep its handles.
             if (mContainerPanel.Controls.IndexOf(BS) > -1) mContainerPanel.Controls.Remove(BS);
+            BS?.Dispose();
             BS = BaseShow.GetShow(data);
             // Sized 2 pixels smaller and placed at (1,1) so the one-pixel border drawn in
             // mContainerPanel_Paint stays visible around it.
@@ -105,7 +106,7 @@ namespace TORDALIN.UC
 
         private void editNameToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var frm = new EditForm();
+            using var frm = new EditForm();
             frm.setData(Data);
             // Saves only when the dialog returns OK; the tile is redrawn to show the new name.
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)

@@ -85,8 +85,8 @@ namespace TORDALIN.UC
             int height = 200;
             int width = 250;
             // Tiles are 250 by 200 and 12 in all; e.g. a width of 1270 gives 5 per row and 3 rows,
-            // the last holding 2.
-            int widthCount = (this.Width - 20) / width;
+            // the last holding 2; a panel narrower than one tile still gets 1 per row.
+            int widthCount = Math.Max(1, (this.Width - 20) / width);
             int heightCount = max / widthCount;
             if (max % widthCount != 0) heightCount++;
 
