@@ -114,7 +114,7 @@ namespace CYDAREL.OA.BLL
         {
             // Children are removed before their parent, depth first; nothing is saved here, so the
             // caller must call SaveContext or SaveChanges.
-            foreach (var dept in pDept.SysDepartment1)
+            foreach (var dept in pDept.SysDepartment1.ToList())
             {
                 DeleteObject(dept);
             }
@@ -155,9 +155,12 @@ namespace CYDAREL.OA.BLL
                 r.Message = pEntity.Message;
                 return r;
             }
-            // This only catches a move under the department's own direct child; deeper descendants
-            // are not checked.
-            if (pEntity.Data.ParentId == rDEntity.Data.Id)
+            // Walks up from the new parent: a move under the department itself or any of its
+            // descendants is refused.
+            var parent = pEntity.Data;
+            while (parent != null && parent.Id != rDEntity.Data.Id)
+                parent = parent.SysDepartment2;
+            if (parent != null)
             {
                 r.Message = "部门不能交叉引用。";
                 return r;

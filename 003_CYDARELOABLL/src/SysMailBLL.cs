@@ -248,6 +248,7 @@ namespace CYDAREL.OA.BLL
             var result = new Result<v_SysUserMail>();
 
             var userMail = Context.v_SysUserMail.FirstOrDefault(o => o.Id == Id);
+            if (userMail == null) return result.Return("数据不存在");
             // Id here is the recipient-row id. The same value is used below to load the
             // SysMailUsers row to mark as read.
             if (userMail.ToUserId != pUserId)
@@ -283,6 +284,7 @@ namespace CYDAREL.OA.BLL
             var result = new Result<v_SysUserMail>();
 
             v_SysUserMail userMail = Context.v_SysUserMail.FirstOrDefault(o => o.Id == Id);
+            if (userMail == null) return result.Return("数据不存在");
             // A pUserId of 0 skips the check. Otherwise, either the recipient or the sender may
             // view the reply.
             if (userMail.ToUserId != pUserId && userMail.FromUserId != pUserId && pUserId != 0)
@@ -315,6 +317,7 @@ namespace CYDAREL.OA.BLL
             var result = new Result<SysMail>();
 
             var mail = Context.SysMails.FirstOrDefault(o => o.Id == Id);
+            if (mail == null) return result.Return("数据不存在");
             // A pUserId of 0 skips the ownership check. Otherwise, only the sender may see the
             // details and the recipient list.
             if (mail.UserId != pUserId && pUserId != 0)
@@ -457,9 +460,10 @@ namespace CYDAREL.OA.BLL
             //上传文件
             if (!ret2.Successful)
             {
+                result.Successful = false;
                 result.Message = ret2.Message;
                 //通过文件名是否匹配 
-                foreach (var item in old.SysMailFiles.Where(o => fileNameList.Contains(o.FileName)))
+                foreach (var item in old.SysMailFiles.Where(o => o.Id == 0 && fileNameList.Contains(o.FileName)))
                 {
                     DeleteMailFileFromDisk(item);
                     //删除文件
@@ -498,9 +502,13 @@ namespace CYDAREL.OA.BLL
             entity.FinishTime = time;
             entity.Remark = Remark;
 
-            // The upload result is not checked. The finish state and status change below are saved
-            // either way.
+            // On an upload failure nothing is saved and the upload's message is returned.
             var ret = UploadAndSaveFileForUserReply(time, CurrentUserId, entity, files);
+            if (!ret.Successful)
+            {
+                outResult.Message = ret.Message;
+                return outResult;
+            }
             
             //变更发送表状态
             var sysMail = Context.SysMails.FirstOrDefault(o => o.Id == entity.MailId);

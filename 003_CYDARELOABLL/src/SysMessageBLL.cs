@@ -84,6 +84,7 @@ namespace CYDAREL.OA.BLL
             Result<SysMessage> r = Get(pEntity.Id);
             if (!r.Successful)
             {
+                result.Successful = false;
                 result.Message = r.Message;
                 return result;
             }

@@ -129,7 +129,7 @@ namespace CYDAREL.OA.BLL
         public ValidatorResult Save(SysUser pEntity, string pSelectRoleId)
         {
             //验证实体
-            ValidatorResult result = Save(pEntity);
+            ValidatorResult result = pEntity.Id > 0 ? Save(pEntity) : Add(pEntity);
             if (!result.Successful)
                 return result;
             //添加成功,，开始添加用户权限表

@@ -90,13 +90,17 @@ namespace CYDAREL.OA.BLL.Tests
             Assert.Equal("a.txt", read.Data.Attachments.Single().FileName);
             Assert.True(BLLFactory.BF.Context.SysMailUsers.Single(o => o.Id == row1).IsRead);
 
+            using (new Web())
+                Assert.Equal("附件不能大于2M", BLLFactory.BF.SysMailBLL.FinishUserMail(row1, to1.Id, 1, "ok", new PostedFiles(new PostedFile("big.txt", 2048001))).Message);
+            Assert.Equal((byte)0, BLLFactory.BF.Context.SysMails.Single(o => o.Id == mail.Id).FinishStatus);
             bll = BLLFactory.BF.SysMailBLL;
             using (new Web())
                 Assert.True(bll.FinishUserMail(row1, to1.Id, 1, "ok", new PostedFiles(new PostedFile("re.txt", 5))).Successful);
             Assert.Equal((byte)1, BLLFactory.BF.Context.SysMails.Single(o => o.Id == mail.Id).FinishStatus);
             Assert.Equal("re.txt", BLLFactory.BF.SysMailBLL.GetUserMailReply(row1, sender.Id).Data.ReplyAttachments.Single().FileName);
             Assert.False(BLLFactory.BF.SysMailBLL.FinishUserMail(row2, to1.Id, 1, "", new PostedFiles()).Successful);
-            BLLFactory.BF.SysMailBLL.FinishUserMail(row2, to2.Id, 2, "no", new PostedFiles());
+            using (new Web())
+                BLLFactory.BF.SysMailBLL.FinishUserMail(row2, to2.Id, 2, "no", new PostedFiles());
             Assert.Equal((byte)2, BLLFactory.BF.Context.SysMails.Single(o => o.Id == mail.Id).FinishStatus);
         }
 
@@ -115,6 +119,12 @@ namespace CYDAREL.OA.BLL.Tests
             using (new Web())
                 Assert.True(bll.SaveDraft(draft, DateTime.Now, sender.Id, new[] { to.Id }, new PostedFiles(new PostedFile("b.txt", 3))).Successful);
             var file = BLLFactory.BF.SysMailBLL.GetDraft(draft.Id, sender.Id).Data.AttachmentList.Single();
+            using (new Web())
+            {
+                var files = new PostedFiles(new PostedFile("b.txt", 3), new PostedFile("big.txt", 2048001));
+                Assert.False(BLLFactory.BF.SysMailBLL.SaveDraft(draft, DateTime.Now, sender.Id, new[] { to.Id }, files).Successful);
+                Assert.True(File.Exists(file.RealFilePath));
+            }
 
             Assert.False(BLLFactory.BF.SysMailBLL.Delete(draft.Id, to.Id).Successful);
             bll = BLLFactory.BF.SysMailBLL;
@@ -126,12 +136,21 @@ namespace CYDAREL.OA.BLL.Tests
             Assert.Equal(0, BLLFactory.BF.Context.SysMailFiles.Count(o => o.MailId == draft.Id));
 
             var row = BLLFactory.BF.Context.SysMailUsers.Single(o => o.MailId == mail.Id).Id;
-            BLLFactory.BF.SysMailBLL.FinishUserMail(row, to.Id, 1, "ok", new PostedFiles());
+            using (new Web())
+                BLLFactory.BF.SysMailBLL.FinishUserMail(row, to.Id, 1, "ok", new PostedFiles());
             Assert.False(BLLFactory.BF.SysMailBLL.Delete(mail.Id, sender.Id).Successful);
             Assert.True(BLLFactory.BF.SysMailBLL.Delete(mail.Id, 0).Successful);
             var context = BLLFactory.BF.Context;
             Assert.Equal(0, context.SysMails.Count(o => o.Id == mail.Id));
             Assert.Equal(0, context.SysMailUsers.Count(o => o.MailId == mail.Id));
+        }
+
+        [Fact]
+        public void Missing_mail_rows_give_not_found()
+        {
+            Assert.Equal("数据不存在", BLLFactory.BF.SysMailBLL.GetUserMail(long.MaxValue, 1).Message);
+            Assert.Equal("数据不存在", BLLFactory.BF.SysMailBLL.GetUserMailReply(long.MaxValue, 1).Message);
+            Assert.Equal("数据不存在", BLLFactory.BF.SysMailBLL.GetSentMailDetail(long.MaxValue, 1).Message);
         }
 
         [Fact]
@@ -148,6 +167,7 @@ namespace CYDAREL.OA.BLL.Tests
             Assert.Equal("memo", BLLFactory.BF.SysMessageBLL.GetMessageDetail(id, to1.Id).Data.Memo);
             Assert.Equal(0, BLLFactory.BF.SysUserBLL.GetUnReadCount(to1.Id)[1]);
 
+            Assert.False(BLLFactory.BF.SysMessageBLL.Save(new SysMessage { ToUserId = to1.Id, Title = "new" }).Successful);
             Assert.True(BLLFactory.BF.SysMessageBLL.Delete(id).Successful);
             Assert.Equal(0, BLLFactory.BF.Context.SysMessages.Count(o => o.ToUserId == to1.Id));
         }

@@ -61,6 +61,10 @@ namespace CYDAREL.OA.BLL.Tests
             roles = BLLFactory.BF.SysUserBLL.GetUserRoles(user.Id);
             Assert.Equal(0, Limit(roles, role1.Id));
             Assert.NotEqual(0, Limit(roles, role2.Id));
+
+            var added = new SysUser { UserName = TestData.Unique("u"), Password = "pw", LoginNumber = 0, RegTime = DateTime.Now };
+            Assert.True(BLLFactory.BF.SysUserBLL.Save(added, role1.Id.ToString()).Successful);
+            Assert.NotEqual(0, Limit(BLLFactory.BF.SysUserBLL.GetUserRoles(added.Id), role1.Id));
         }
 
         [Fact]
@@ -124,6 +128,26 @@ namespace CYDAREL.OA.BLL.Tests
             Assert.Equal(new[] { c2.Id }, tree.Single(o => o.Id == a.Id).SysDepartment1.Select(o => o.Id));
             Assert.Equal(1, tree.Single(o => o.Id == c2.Id).SortNo);
             Assert.Equal(b.Id, tree.Single(o => o.Id == c1.Id).ParentId);
+        }
+
+        [Fact]
+        public void A_department_is_not_moved_under_itself_or_a_descendant_and_DeleteObject_removes_its_subtree()
+        {
+            var a = new SysDepartment { Name = TestData.Unique("d") };
+            BLLFactory.BF.SysDepartmentBLL.Add(a);
+            var child = new SysDepartment { Name = TestData.Unique("d"), ParentId = a.Id };
+            BLLFactory.BF.SysDepartmentBLL.Add(child);
+            var grandchild = new SysDepartment { Name = TestData.Unique("d"), ParentId = child.Id };
+            BLLFactory.BF.SysDepartmentBLL.Add(grandchild);
+
+            Assert.False(BLLFactory.BF.SysDepartmentBLL.MoveDepartment(a.Id, a.Id, 1).Successful);
+            Assert.Equal("部门不能交叉引用。", BLLFactory.BF.SysDepartmentBLL.MoveDepartment(a.Id, grandchild.Id, 1).Message);
+
+            var bll = BLLFactory.BF.SysDepartmentBLL;
+            bll.DeleteObject(bll.Get(a.Id).Data);
+            bll.SaveContext();
+            var ids = new[] { a.Id, child.Id, grandchild.Id };
+            Assert.Equal(0, BLLFactory.BF.Context.SysDepartments.Count(o => ids.Contains(o.Id)));
         }
     }
 }
