@@ -90,6 +90,34 @@ namespace CYDAREL.OA.Library.Tests
         }
 
         [Fact]
+        public void Class_code_names_are_translated_for_the_request_and_not_in_the_cache() { Host.Run(nameof(Class_code_names_are_translated_for_the_request_and_not_in_the_cache_)); }
+
+        static void Class_code_names_are_translated_for_the_request_and_not_in_the_cache_()
+        {
+            var main = "M" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var db = new GWOAEntities();
+            var word = new SysLanguageWord { Category = "data", Name = main + "-1", Status = true };
+            db.SysClassCodes.AddObject(new SysClassCode { MainCode = main, ClassCode = "1", ClassName = "one", SortNo = "1" });
+            db.SysLanguageWords.AddObject(word);
+            db.SaveChanges();
+            db.SysLanguageWordItems.AddObject(new SysLanguageWordItem { WordId = word.Id, LanguageId = 1, Content = "壹" });
+            db.SaveChanges();
+            try
+            {
+                WebContext.Create("Lang=zh-cn");
+                Assert.Equal("壹", ClassCodeHelper.GetClassCodeList(main).Single().ClassName);
+                Assert.Equal("one", CacheHelper.SysClassCodeList.Single(o => o.MainCode == main).ClassName);
+            }
+            finally
+            {
+                db.SysLanguageWordItems.DeleteObject(db.SysLanguageWordItems.Single(o => o.WordId == word.Id));
+                db.SysLanguageWords.DeleteObject(word);
+                db.SysClassCodes.DeleteObject(db.SysClassCodes.Single(o => o.MainCode == main));
+                db.SaveChanges();
+            }
+        }
+
+        [Fact]
         public void Caches_are_cleared_and_reloaded() { Host.Run(nameof(Caches_are_cleared_and_reloaded_)); }
 
         static void Caches_are_cleared_and_reloaded_()
