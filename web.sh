@@ -27,10 +27,10 @@ running() { local pid; pid=$(cat "$1" 2>/dev/null) && grep -q "$2" "/proc/$pid/c
 
 deploy() {
   [ -n "${CYDAREL_WEB_NOBUILD:-}" ] && return 0
-  dotnet build "$ROOT/004_CYDARELOALibrary/CYDAREL.OA.Library.csproj" -nologo -v q || return 1
+  dotnet build "$ROOT/CYDAREL.OA.Library/CYDAREL.OA.Library.csproj" -nologo -v q || return 1
   dotnet build "$ROOT/stubs/Npgsql.EF4/Npgsql.EF4.csproj" -nologo -v q || return 1
   mkdir -p "$WEB/bin"
-  cp -f "$ROOT"/004_CYDARELOALibrary/bin/Debug/net48/*.dll "$WEB/bin/" || return 1
+  cp -f "$ROOT"/CYDAREL.OA.Library/bin/Debug/net48/*.dll "$WEB/bin/" || return 1
   cp -n "$ROOT"/stubs/Npgsql.EF4/bin/Debug/net48/*.dll "$WEB/bin/"
 }
 
