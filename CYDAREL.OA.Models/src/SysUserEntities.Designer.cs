@@ -12,7 +12,7 @@ namespace CYDAREL.OA.Models
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     public partial class SysUser : global::System.Data.Objects.DataClasses.EntityObject
     {
-        #region å·¥åå½æ°
+        #region Factory Method
 
         /// <summary>
         /// Create a new SysUser object.
@@ -27,7 +27,7 @@ namespace CYDAREL.OA.Models
 
         #endregion
 
-        #region åºæ¬å±æ§
+        #region Primitive Properties
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -349,7 +349,7 @@ namespace CYDAREL.OA.Models
 
         #endregion
     
-        #region ä¸»å¯¼èªªæ§
+        #region Navigation Properties
 
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
@@ -585,7 +585,7 @@ namespace CYDAREL.OA.Models
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     public partial class SysUserInRole : global::System.Data.Objects.DataClasses.EntityObject
     {
-        #region å·¥åå½æ°
+        #region Factory Method
 
         /// <summary>
         /// Create a new SysUserInRole object.
@@ -604,7 +604,7 @@ namespace CYDAREL.OA.Models
 
         #endregion
 
-        #region åºæ¬å±æ§
+        #region Primitive Properties
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -674,7 +674,7 @@ namespace CYDAREL.OA.Models
 
         #endregion
     
-        #region ä¸»å¯¼èªªæ§
+        #region Navigation Properties
 
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
@@ -752,7 +752,7 @@ namespace CYDAREL.OA.Models
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     public partial class SysUserLog : global::System.Data.Objects.DataClasses.EntityObject
     {
-        #region å·¥åå½æ°
+        #region Factory Method
 
         /// <summary>
         /// Create a new SysUserLog object.
@@ -769,7 +769,7 @@ namespace CYDAREL.OA.Models
 
         #endregion
 
-        #region åºæ¬å±æ§
+        #region Primitive Properties
     
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -860,7 +860,7 @@ namespace CYDAREL.OA.Models
 
         #endregion
     
-        #region ä¸»å¯¼èªªæ§
+        #region Navigation Properties
 
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
