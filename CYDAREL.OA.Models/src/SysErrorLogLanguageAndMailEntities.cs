@@ -979,11 +979,11 @@ namespace CYDAREL.OA.Models
             }
         }
 
+        private Nullable<bool> _Visible;
         /// <summary>
         /// AttachmentCount is a stored number, not a count of SysMailFiles or AttachmentList.
         /// Adding or removing files does not change it unless the caller also sets it.
         /// </summary>
-        private Nullable<bool> _Visible;
         [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
         [DataMember]
         public Nullable<int> AttachmentCount
@@ -1000,13 +1000,13 @@ namespace CYDAREL.OA.Models
             }
         }
 
+        private Nullable<int> _AttachmentCount;
         /// <summary>
         /// This navigation property has XmlIgnore and SoapIgnore but also DataMember. XML and SOAP
         /// serializers skip it, while the WCF data contract serializer includes it. IsReference =
         /// true on the class lets a mail and its files refer back to each other without infinite
         /// recursion.
         /// </summary>
-        private Nullable<int> _AttachmentCount;
         [XmlIgnore]
         [SoapIgnore]
         [DataMember]
