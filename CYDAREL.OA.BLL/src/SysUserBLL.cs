@@ -24,14 +24,14 @@ namespace CYDAREL.OA.BLL
         public Result<SysUser> Get(long pId)
         {
             Result<SysUser> result = new Result<SysUser>();
-            var User = Context.SysUsers.FirstOrDefault(o => o.Id == pId);
-            if (User == null)
+            var user = Context.SysUsers.FirstOrDefault(o => o.Id == pId);
+            if (user == null)
             {
                 result.Message = "数据不存在";
                 return result;
             }
 
-            result.Data = User;
+            result.Data = user;
             result.Successful = true;
             return result;
         }
@@ -84,20 +84,20 @@ namespace CYDAREL.OA.BLL
                 return result;
             }
 
-            SysUser t = userResult.Data;
-            t.UserName = pEntity.UserName;
-            t.Password = pEntity.Password;
-            t.FullName = pEntity.FullName;
-            t.DutyCode = pEntity.DutyCode;
-            t.DepartmentCode = pEntity.DepartmentCode;
-            t.DepartmentId = pEntity.DepartmentId;
-            t.Memo = pEntity.Memo;
-            t.RegTime = pEntity.RegTime;
-            t.LoginNumber = pEntity.LoginNumber;
-            t.LastLoginTime = pEntity.LastLoginTime;
-            t.Telphone = pEntity.Telphone;
-            t.Email = pEntity.Email;
-            t.Description = pEntity.Description;
+            SysUser user = userResult.Data;
+            user.UserName = pEntity.UserName;
+            user.Password = pEntity.Password;
+            user.FullName = pEntity.FullName;
+            user.DutyCode = pEntity.DutyCode;
+            user.DepartmentCode = pEntity.DepartmentCode;
+            user.DepartmentId = pEntity.DepartmentId;
+            user.Memo = pEntity.Memo;
+            user.RegTime = pEntity.RegTime;
+            user.LoginNumber = pEntity.LoginNumber;
+            user.LastLoginTime = pEntity.LastLoginTime;
+            user.Telphone = pEntity.Telphone;
+            user.Email = pEntity.Email;
+            user.Description = pEntity.Description;
             SaveContext();
             result.Successful = true;
             return result;
@@ -314,9 +314,9 @@ namespace CYDAREL.OA.BLL
 
         public int[] GetUnReadCount(long pUserId)
         {
-            int message = Context.SysMailUsers.Count(o => o.UserId == pUserId && o.IsFinish != true);
+            int mail = Context.SysMailUsers.Count(o => o.UserId == pUserId && o.IsFinish != true);
             int notice = Context.SysMessages.Count(o => o.ToUserId == pUserId && o.Status != true);
-            return new int[] { message, notice };
+            return new int[] { mail, notice };
         }
 
 
@@ -331,14 +331,14 @@ namespace CYDAREL.OA.BLL
             long id = pUserId ?? 0;
             Result result = new Result();
 
-            var user = Get(id);
-            if (!user.Successful)
+            var userResult = Get(id);
+            if (!userResult.Successful)
             {
-                result.Message = user.Message;
+                result.Message = userResult.Message;
                 return result;
             }
 
-            user.Data.Password = password.ToSHAString();
+            userResult.Data.Password = password.ToSHAString();
             SaveContext();
             result.Successful = true;
             return result;
