@@ -88,15 +88,15 @@ namespace CYDAREL.OA.BLL
                 return result;
             }
 
-            Models.SysMenu t = menuResult.Data;
-            t.MenuId = pEntity.MenuId;
-            t.MenuName = pEntity.MenuName;
-            t.NavigateUrl = pEntity.NavigateUrl;
-            t.SortId = pEntity.SortId;
-            t.IsShow = pEntity.IsShow;
-            t.IsValidate = pEntity.IsValidate;
-            t.Target = pEntity.Target;
-            t.IconName = pEntity.IconName;
+            Models.SysMenu menu = menuResult.Data;
+            menu.MenuId = pEntity.MenuId;
+            menu.MenuName = pEntity.MenuName;
+            menu.NavigateUrl = pEntity.NavigateUrl;
+            menu.SortId = pEntity.SortId;
+            menu.IsShow = pEntity.IsShow;
+            menu.IsValidate = pEntity.IsValidate;
+            menu.Target = pEntity.Target;
+            menu.IconName = pEntity.IconName;
             SaveContext();
             result.Successful = true;
             return result;
