@@ -162,10 +162,10 @@ namespace CYDAREL.OA.BLL
             var result = new ValidatorResult();
             // An empty array adds nothing and still returns success; a repeated Id gets one
             // message per occurrence.
-            foreach (long r in pToUserIds)
+            foreach (long toUserId in pToUserIds)
             {
                 var message = new SysMessage();
-                message.ToUserId = r;
+                message.ToUserId = toUserId;
                 message.FromUserId = pFromUserId;
                 message.Title = pTitle;
                 message.Memo = pMemo;
