@@ -129,8 +129,7 @@ namespace CYDAREL.OA.BLL
         {
             // Users are loaded with each department so the list can be used after the query
             // without extra lookups.
-            List<SysDepartment> l = Context.SysDepartments.Include("SysUsers").ToList();
-            return l;
+            return Context.SysDepartments.Include("SysUsers").ToList();
         }
 
         /// <summary>
@@ -149,15 +148,15 @@ namespace CYDAREL.OA.BLL
                 r.Message = rDEntity.Message;
                 return r;
             }
-            var pEntity = Get(ParentId);
-            if (!pEntity.Successful)
+            var parentResult = Get(ParentId);
+            if (!parentResult.Successful)
             {
-                r.Message = pEntity.Message;
+                r.Message = parentResult.Message;
                 return r;
             }
             // Walks up from the new parent: a move under the department itself or any of its
             // descendants is refused.
-            var parent = pEntity.Data;
+            var parent = parentResult.Data;
             while (parent != null && parent.Id != rDEntity.Data.Id)
                 parent = parent.SysDepartment2;
             if (parent != null)
