@@ -448,7 +448,7 @@ namespace CYDAREL.OA.BLL
             }
 
             //上传文件
-            var ret2 = UploadAndSaveFile(currentTime, CurrentUserId, old, files);
+            var uploadResult = UploadAndSaveFile(currentTime, CurrentUserId, old, files);
             var fileNameList = new List<string>();
             for (int i = 0; i < files.Count; i++)
             {
@@ -458,10 +458,10 @@ namespace CYDAREL.OA.BLL
             }
 
             //上传文件
-            if (!ret2.Successful)
+            if (!uploadResult.Successful)
             {
                 result.Successful = false;
-                result.Message = ret2.Message;
+                result.Message = uploadResult.Message;
                 //通过文件名是否匹配 
                 foreach (var item in old.SysMailFiles.Where(o => o.Id == 0 && fileNameList.Contains(o.FileName)))
                 {
