@@ -49,7 +49,7 @@ namespace TORDALIN
             if (File.Exists(data.CSVPath)) File.Delete(data.CSVPath);
         }
 
-        private string ConfigPath = Path.Combine(Environment.CurrentDirectory, "list.json");
+        private string ListPath = Path.Combine(Environment.CurrentDirectory, "list.json");
 
         public delegate void SNUpdateMessage(DataContainer dc, SNData snData);
         public event SNUpdateMessage OnSNUpdateMessage;
@@ -76,7 +76,7 @@ namespace TORDALIN
             {
                 var js = new System.Web.Script.Serialization.JavaScriptSerializer();
                 string data = js.Serialize(_SNList);
-                File.WriteAllText(ConfigPath, data);
+                File.WriteAllText(ListPath, data);
             }
             catch (Exception ex)
             {
@@ -92,7 +92,7 @@ namespace TORDALIN
             try
             {
                 var js = new System.Web.Script.Serialization.JavaScriptSerializer();
-                string data = File.ReadAllText(ConfigPath);
+                string data = File.ReadAllText(ListPath);
                 // On a missing or unreadable file the earlier list is kept. If the file holds JSON
                 // null, _SNList becomes null.
                 _SNList = js.Deserialize<List<SNData>>(data);
