@@ -23,8 +23,7 @@ namespace TORDALIN
         public static string Server = System.Configuration.ConfigurationManager.AppSettings["Server"];
         public static void WriteLog(Exception ex)
         {
-            string format = string.Format("{0}\t{1}\t\t{2}", ex.Message, ex.Source, ex.StackTrace);
-            WriteLog(format);
+            WriteLog(string.Format("{0}\t{1}\t\t{2}", ex.Message, ex.Source, ex.StackTrace));
         }
 
         public static Result<SNData> GetIPData(string ip)
@@ -68,16 +67,16 @@ namespace TORDALIN
                    
                     for (int i = 0; i < 3; i++)
                     {
-                        var d = apidata.Datas[i];
-                        if (d == null)
+                        var group = apidata.Datas[i];
+                        if (group == null)
                         {
                             // A missing group is padded with five nulls so the following groups
                             // keep their positions, e.g. a null second group puts the third
                             // group's values at index 10 when each group holds five.
-                            d = new List<decimal?>() { null, null, null, null, null };
+                            group = new List<decimal?>() { null, null, null, null, null };
                         }
 
-                        list.AddRange(d);
+                        list.AddRange(group);
                     }
 
                     result.Data.Data = list.ToArray();
@@ -128,15 +127,15 @@ namespace TORDALIN
                     System.IO.File.AppendAllText(sn.CSVPath, sn.CSVHeader + "\r\n");
                 }
 
-                string data = sn.LastTime.ToString();
+                string line = sn.LastTime.ToString();
                 foreach (var item in sn.Data)
                 {
                     // Null readings are written as 0, so the CSV can't tell a missing value from a
                     // real zero.
-                    data = string.Format("{0},{1}", data, item ?? 0);
+                    line = string.Format("{0},{1}", line, item ?? 0);
                 }
 
-                System.IO.File.AppendAllText(sn.CSVPath, data + "\r\n");
+                System.IO.File.AppendAllText(sn.CSVPath, line + "\r\n");
             }
             catch (Exception ex)
             {
