@@ -134,8 +134,7 @@ namespace TORDALIN.UC
                 // beyond the 12 tiles get no tile, yet they still count in the totals below.
                 for (i = 0; i < DC.SNList.Count && i < Blocks.Count; i++)
                 {
-                    SNData Sd = DC.SNList[i];
-                    Blocks[i].RefreshData(Sd);
+                    Blocks[i].RefreshData(DC.SNList[i]);
                 }
                 //清任务显示的数据
                 for (int j = i; j < Blocks.Count; j++)
@@ -153,12 +152,11 @@ namespace TORDALIN.UC
         {
             // Iterates over a copy of the list. Redrawing every 10 seconds lets a tile turn
             // offline as LastTime ages, even with no new report.
-            List<SNData> SNs = DataContainer.DC.SNList.ToList();
-            foreach (var SN in SNs)
+            foreach (var sn in DataContainer.DC.SNList.ToList())
             {
-                var b = GetTheBlock(SN.SN);
+                var block = GetTheBlock(sn.SN);
                 //再显示
-                if (b != null) b.RefreshData(SN);
+                if (block != null) block.RefreshData(sn);
             }
         }
     }
