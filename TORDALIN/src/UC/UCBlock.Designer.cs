@@ -31,7 +31,7 @@ namespace TORDALIN.UC
             this.components = new System.ComponentModel.Container();
             this.mBlockPanel = new System.Windows.Forms.Panel();
             this.label6 = new System.Windows.Forms.Label();
-            this.mSeletedCheckBox = new System.Windows.Forms.CheckBox();
+            this.mSelectedCheckBox = new System.Windows.Forms.CheckBox();
             this.mTotalTimeLabel = new System.Windows.Forms.Label();
             this.mSNLabel = new System.Windows.Forms.Label();
             this.mContainerPanel = new System.Windows.Forms.Panel();
@@ -51,7 +51,7 @@ namespace TORDALIN.UC
             | System.Windows.Forms.AnchorStyles.Right)));
             this.mBlockPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.mBlockPanel.Controls.Add(this.label6);
-            this.mBlockPanel.Controls.Add(this.mSeletedCheckBox);
+            this.mBlockPanel.Controls.Add(this.mSelectedCheckBox);
             this.mBlockPanel.Controls.Add(this.mTotalTimeLabel);
             this.mBlockPanel.Controls.Add(this.mSNLabel);
             this.mBlockPanel.Controls.Add(this.mContainerPanel);
@@ -72,16 +72,16 @@ namespace TORDALIN.UC
             this.label6.Text = "192.168.1.31";
             this.label6.Visible = false;
             // 
-            // mSeletedCheckBox
+            // mSelectedCheckBox
             // 
-            this.mSeletedCheckBox.AutoSize = true;
-            this.mSeletedCheckBox.Location = new System.Drawing.Point(2, 98);
-            this.mSeletedCheckBox.Margin = new System.Windows.Forms.Padding(2);
-            this.mSeletedCheckBox.Name = "mSeletedCheckBox";
-            this.mSeletedCheckBox.Size = new System.Drawing.Size(15, 14);
-            this.mSeletedCheckBox.TabIndex = 1;
-            this.mSeletedCheckBox.UseVisualStyleBackColor = true;
-            this.mSeletedCheckBox.Visible = false;
+            this.mSelectedCheckBox.AutoSize = true;
+            this.mSelectedCheckBox.Location = new System.Drawing.Point(2, 98);
+            this.mSelectedCheckBox.Margin = new System.Windows.Forms.Padding(2);
+            this.mSelectedCheckBox.Name = "mSelectedCheckBox";
+            this.mSelectedCheckBox.Size = new System.Drawing.Size(15, 14);
+            this.mSelectedCheckBox.TabIndex = 1;
+            this.mSelectedCheckBox.UseVisualStyleBackColor = true;
+            this.mSelectedCheckBox.Visible = false;
             // 
             // mTotalTimeLabel
             // 
@@ -169,7 +169,7 @@ namespace TORDALIN.UC
 
         private System.Windows.Forms.Panel mBlockPanel;
         private System.Windows.Forms.Label mSNLabel;
-        private System.Windows.Forms.CheckBox mSeletedCheckBox;
+        private System.Windows.Forms.CheckBox mSelectedCheckBox;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.Label mTotalTimeLabel;
         private System.Windows.Forms.ToolStripMenuItem 清空数据ToolStripMenuItem;

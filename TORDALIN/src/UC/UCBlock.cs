@@ -79,7 +79,7 @@ namespace TORDALIN.UC
 
         public void SetSelected(bool sel)
         {
-            mSeletedCheckBox.Visible = sel;
+            mSelectedCheckBox.Visible = sel;
         }
 
         public void RefreshData(SNData data)
