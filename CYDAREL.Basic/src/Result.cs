@@ -8,13 +8,13 @@ namespace CYDAREL.Basic
 
         public Result()
         {
-            Successful = (false);
+            Successful = false;
         }
 
         public Result Return(string message, bool successful = false)
         {
-            Successful = (successful);
-            Message = (message);
+            Successful = successful;
+            Message = message;
             return this;
         }
     }
@@ -27,16 +27,16 @@ namespace CYDAREL.Basic
 
         public Result<T> Return(string message, T data)
         {
-            this.Successful = (true);
-            this.Message = (message);
-            this.Data = (data);
+            this.Successful = true;
+            this.Message = message;
+            this.Data = data;
             return this;
         }
 
         public Result<T> Return(string message)
         {
-            this.Successful = (false);
-            this.Message = (message);
+            this.Successful = false;
+            this.Message = message;
             return this;
         }
 
@@ -44,9 +44,9 @@ namespace CYDAREL.Basic
         {
             var da = new Result<N>
             {
-                Message = (this.Message),
-                Successful = (this.Successful),
-                Data = (data)
+                Message = this.Message,
+                Successful = this.Successful,
+                Data = data
             };
             return da;
         }

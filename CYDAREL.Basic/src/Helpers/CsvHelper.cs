@@ -27,12 +27,12 @@ namespace CYDAREL.Basic.Helpers
                 }
 
 
-                r.Successful = (true);
-                r.Data = (dataList);
+                r.Successful = true;
+                r.Data = dataList;
             }
             catch (Exception e)
             {
-                r.Message = (e.Message);
+                r.Message = e.Message;
             }
 
             return r;
@@ -53,11 +53,11 @@ namespace CYDAREL.Basic.Helpers
                     }
                 }
 
-                r.Successful = (true);
+                r.Successful = true;
             }
             catch (Exception e)
             {
-                r.Message = (e.Message);
+                r.Message = e.Message;
             }
 
             return r;

@@ -49,17 +49,17 @@ namespace CYDAREL.Basic.Helpers
                         }
                     }
 
-                    r.Successful = (true);
-                    r.Data = (dataList);
+                    r.Successful = true;
+                    r.Data = dataList;
                 }
                 else
                 {
-                    r.Message = ("Invalid sheet index");
+                    r.Message = "Invalid sheet index";
                 }
             }
             catch (Exception e)
             {
-                r.Message = (e.Message);
+                r.Message = e.Message;
             }
 
             return r;
@@ -88,11 +88,11 @@ namespace CYDAREL.Basic.Helpers
                     wb.Write(stream);
                 }
 
-                r.Successful = (true);
+                r.Successful = true;
             }
             catch (Exception e)
             {
-                r.Message = (e.Message);
+                r.Message = e.Message;
             }
 
             return r;
