@@ -42,13 +42,12 @@ namespace CYDAREL.Basic
 
         public Result<N> ChangeData<N>(N data)
         {
-            var da = new Result<N>
+            return new Result<N>
             {
                 Message = this.Message,
                 Successful = this.Successful,
                 Data = data
             };
-            return da;
         }
     }
 }
