@@ -47,9 +47,9 @@ namespace CYDAREL.Basic.Helpers
                 using (var writer = new CsvFileWriter(filename))
                 {
                     writer.Delimiter = ',';
-                    foreach (var rs in dataList)
+                    foreach (var row in dataList)
                     {
-                        writer.WriteRow(rs);
+                        writer.WriteRow(row);
                     }
                 }
 

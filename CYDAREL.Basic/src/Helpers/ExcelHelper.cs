@@ -28,24 +28,24 @@ namespace CYDAREL.Basic.Helpers
                         if (row != null)
                         {
                             var count = row.LastCellNum;
-                            var olist = new List<string>();
+                            var rowValues = new List<string>();
                             for (var j = 0; j < count; j++)
                             {
                                 var value = "";
                                 try
                                 {
-                                    var objectType = row.GetCell(j); //获取i行第j列数据
-                                    value = objectType.ToString(); //.ToString() 是将获取出来的数据转字符串
+                                    var cell = row.GetCell(j); //获取i行第j列数据
+                                    value = cell.ToString(); //.ToString() 是将获取出来的数据转字符串
                                 }
                                 catch
                                 {
                                     // ignored
                                 }
 
-                                olist.Add(value);
+                                rowValues.Add(value);
                             }
 
-                            dataList.Add(olist);
+                            dataList.Add(rowValues);
                         }
                     }
 
@@ -78,8 +78,8 @@ namespace CYDAREL.Basic.Helpers
                     var row = ws.CreateRow(i);
                     for (var j = 0; j < dataList[i].Count; j++)
                     {
-                        var c = row.CreateCell(j);
-                        c.SetCellValue(dataList[i][j]);
+                        var cell = row.CreateCell(j);
+                        cell.SetCellValue(dataList[i][j]);
                     }
                 }
 
