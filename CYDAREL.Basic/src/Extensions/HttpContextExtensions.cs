@@ -30,10 +30,10 @@ namespace CYDAREL.Basic.Extensions
         /// </summary>
         public static CYDAREL.Basic.Entities.ApiHeaderInfo GetHeaderInfo(this Microsoft.AspNetCore.Http.HttpContext context)
         {
-            var m = new CYDAREL.Basic.Entities.ApiHeaderInfo();
-            m.Lang = (string) context.Request.Headers["Lang"];
-            m.Token = (string) context.Request.Headers["Token"];
-            return m;
+            var headerInfo = new CYDAREL.Basic.Entities.ApiHeaderInfo();
+            headerInfo.Lang = (string) context.Request.Headers["Lang"];
+            headerInfo.Token = (string) context.Request.Headers["Token"];
+            return headerInfo;
         }
         
         /// <summary>
@@ -41,19 +41,19 @@ namespace CYDAREL.Basic.Extensions
         /// </summary>
         public static CYDAREL.Basic.Entities.UserDeviceInfo GetUserDeviceInfo(this Microsoft.AspNetCore.Http.HttpContext context)
         {
-            var m = new CYDAREL.Basic.Entities.UserDeviceInfo();
+            var deviceInfo = new CYDAREL.Basic.Entities.UserDeviceInfo();
             var req = context.Request;
             var ua = context.Request.Headers["User-Agent"];
             if (!String.IsNullOrEmpty(ua))
             {
                 try
                 {
-                    ClientInfo c;
+                    ClientInfo clientInfo;
                     var uaParser = Parser.GetDefault();
-                    c = uaParser.Parse(ua);
-                    m.Device = c.Device.Family;
-                    m.OS = c.OS.Family;
-                    m.Browser = c.UA.Family;
+                    clientInfo = uaParser.Parse(ua);
+                    deviceInfo.Device = clientInfo.Device.Family;
+                    deviceInfo.OS = clientInfo.OS.Family;
+                    deviceInfo.Browser = clientInfo.UA.Family;
                 }
                 catch (Exception ex)
                 {
@@ -62,7 +62,7 @@ namespace CYDAREL.Basic.Extensions
             }
 
 
-            return m;
+            return deviceInfo;
         }
     }
 }
