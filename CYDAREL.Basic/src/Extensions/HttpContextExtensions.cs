@@ -31,8 +31,8 @@ namespace CYDAREL.Basic.Extensions
         public static CYDAREL.Basic.Entities.ApiHeaderInfo GetHeaderInfo(this Microsoft.AspNetCore.Http.HttpContext context)
         {
             var headerInfo = new CYDAREL.Basic.Entities.ApiHeaderInfo();
-            headerInfo.Lang = (string) context.Request.Headers["Lang"];
-            headerInfo.Token = (string) context.Request.Headers["Token"];
+            headerInfo.Lang = context.Request.Headers["Lang"];
+            headerInfo.Token = context.Request.Headers["Token"];
             return headerInfo;
         }
         
@@ -42,7 +42,6 @@ namespace CYDAREL.Basic.Extensions
         public static CYDAREL.Basic.Entities.UserDeviceInfo GetUserDeviceInfo(this Microsoft.AspNetCore.Http.HttpContext context)
         {
             var deviceInfo = new CYDAREL.Basic.Entities.UserDeviceInfo();
-            var req = context.Request;
             var ua = context.Request.Headers["User-Agent"];
             if (!String.IsNullOrEmpty(ua))
             {
