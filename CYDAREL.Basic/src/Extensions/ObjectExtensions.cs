@@ -377,8 +377,8 @@ namespace CYDAREL.Basic.Extensions
             var selector = Expression.Lambda(property, new ParameterExpression[] {arg});
 
             //// get Queryable.OrderBy method for chosen property type
-            var enumarableType = typeof(System.Linq.Queryable);
-            var method = enumarableType
+            var queryableType = typeof(System.Linq.Queryable);
+            var method = queryableType
                 .GetMethods()
                 .Where(m => m.Name == sort && m.IsGenericMethodDefinition).Where(m =>
                     m.GetParameters().ToList().Count == 2 )
