@@ -2,14 +2,14 @@ namespace CYDAREL.Basic.Extensions
 {
     public static class BooleanExtensions
     {
-        public static string ToSelectString(this bool? o, string s1, string s2)
+        public static string ToSelectString(this bool? o, string trueText, string falseText)
         {
             if (o == true)
             {
-                return s1;
+                return trueText;
             }
 
-            return s2;
+            return falseText;
         }
     }
 }

@@ -78,11 +78,11 @@ namespace CYDAREL.Basic.Extensions
             return r;
         }
 
-        public static String ToSelectString(this object o, string s1, string s2 = "")
+        public static String ToSelectString(this object o, string trueText, string falseText = "")
         {
             var r = o.ToBoolean();
-            if (r) return s1;
-            return s2;
+            if (r) return trueText;
+            return falseText;
         }
 
 
