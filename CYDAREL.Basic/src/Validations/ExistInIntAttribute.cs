@@ -29,9 +29,9 @@ namespace CYDAREL.Basic.Validations
             if (value != null)
             {
                 //把输入的资料转int
-                var c = (int)value;
+                var input = (int)value;
                 //规则：输入的值在 传入的阵列中存在。= 1：存在 是 -1：不存在 否
-                if (!Items.Contains(c))
+                if (!Items.Contains(input))
                 {
                     return new ValidationResult(GetErrorMessage());
                 }
