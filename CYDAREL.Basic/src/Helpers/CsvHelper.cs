@@ -27,12 +27,12 @@ namespace CYDAREL.Basic.Helpers
                 }
 
 
-                r.Successful = (true);
-                r.Data = (dataList);
+                r.Successful = true;
+                r.Data = dataList;
             }
             catch (Exception e)
             {
-                r.Message = (e.Message);
+                r.Message = e.Message;
             }
 
             return r;
@@ -47,17 +47,17 @@ namespace CYDAREL.Basic.Helpers
                 using (var writer = new CsvFileWriter(filename))
                 {
                     writer.Delimiter = ',';
-                    foreach (var rs in dataList)
+                    foreach (var row in dataList)
                     {
-                        writer.WriteRow(rs);
+                        writer.WriteRow(row);
                     }
                 }
 
-                r.Successful = (true);
+                r.Successful = true;
             }
             catch (Exception e)
             {
-                r.Message = (e.Message);
+                r.Message = e.Message;
             }
 
             return r;

@@ -28,38 +28,38 @@ namespace CYDAREL.Basic.Helpers
                         if (row != null)
                         {
                             var count = row.LastCellNum;
-                            var olist = new List<string>();
+                            var rowValues = new List<string>();
                             for (var j = 0; j < count; j++)
                             {
                                 var value = "";
                                 try
                                 {
-                                    var objectType = row.GetCell(j); //获取i行第j列数据
-                                    value = objectType.ToString(); //.ToString() 是将获取出来的数据转字符串
+                                    var cell = row.GetCell(j); //获取i行第j列数据
+                                    value = cell.ToString(); //.ToString() 是将获取出来的数据转字符串
                                 }
                                 catch
                                 {
                                     // ignored
                                 }
 
-                                olist.Add(value);
+                                rowValues.Add(value);
                             }
 
-                            dataList.Add(olist);
+                            dataList.Add(rowValues);
                         }
                     }
 
-                    r.Successful = (true);
-                    r.Data = (dataList);
+                    r.Successful = true;
+                    r.Data = dataList;
                 }
                 else
                 {
-                    r.Message = ("Invalid sheet index");
+                    r.Message = "Invalid sheet index";
                 }
             }
             catch (Exception e)
             {
-                r.Message = (e.Message);
+                r.Message = e.Message;
             }
 
             return r;
@@ -78,8 +78,8 @@ namespace CYDAREL.Basic.Helpers
                     var row = ws.CreateRow(i);
                     for (var j = 0; j < dataList[i].Count; j++)
                     {
-                        var c = row.CreateCell(j);
-                        c.SetCellValue(dataList[i][j]);
+                        var cell = row.CreateCell(j);
+                        cell.SetCellValue(dataList[i][j]);
                     }
                 }
 
@@ -88,11 +88,11 @@ namespace CYDAREL.Basic.Helpers
                     wb.Write(stream);
                 }
 
-                r.Successful = (true);
+                r.Successful = true;
             }
             catch (Exception e)
             {
-                r.Message = (e.Message);
+                r.Message = e.Message;
             }
 
             return r;
