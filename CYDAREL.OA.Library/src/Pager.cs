@@ -183,26 +183,26 @@ namespace CYDAREL.OA.Library
 
         public static Pager GetPager(string pTableName, DBHelper2 dbhelper2 = null)
         {
-            return GetPager(pTableName, GetCurrentPage(), WebHelper.GetPagerUrlWidthParm(),dbhelper2);
+            return GetPager(pTableName, GetCurrentPage(), WebHelper.GetPagerUrlWithParm(),dbhelper2);
         }
 
         public static Pager GetPager(string pTableName, string pFilter, string pOrder, DBHelper2 dbhelper2 = null)
         {
-            return GetPager(pTableName, pFilter, pOrder, GetCurrentPage(), WebHelper.GetPagerUrlWidthParm(),dbhelper2);
+            return GetPager(pTableName, pFilter, pOrder, GetCurrentPage(), WebHelper.GetPagerUrlWithParm(),dbhelper2);
         }
 
         public static Pager GetPager(string pTableName, string primaryKey, string fileds, string pFilter, string pOrder = "", DBHelper2 dbhelper2 = null)
         {
-            return GetPager(pTableName, primaryKey, fileds, 20, GetCurrentPage(), pFilter, pOrder, WebHelper.GetPagerUrlWidthParm(), dbhelper2);
+            return GetPager(pTableName, primaryKey, fileds, 20, GetCurrentPage(), pFilter, pOrder, WebHelper.GetPagerUrlWithParm(), dbhelper2);
         }
 
         public static Pager GetPager(string pTableName, string pPrimaryKey, string pFilter, string pOrder, DBHelper2 dbhelper2 = null)
         {
-            return GetPager(pTableName, pPrimaryKey, "*", 20, GetCurrentPage(), pFilter, pOrder, WebHelper.GetPagerUrlWidthParm(), dbhelper2);
+            return GetPager(pTableName, pPrimaryKey, "*", 20, GetCurrentPage(), pFilter, pOrder, WebHelper.GetPagerUrlWithParm(), dbhelper2);
         }
         public static Pager GetPager(string pTableName, string pFilter, string pOrder, long pPageSize, DBHelper2 dbhelper2 = null)
         {
-            return GetPager(pTableName, pFilter, pOrder, GetCurrentPage(), pPageSize, WebHelper.GetPagerUrlWidthParm(),dbhelper2);
+            return GetPager(pTableName, pFilter, pOrder, GetCurrentPage(), pPageSize, WebHelper.GetPagerUrlWithParm(),dbhelper2);
         }
 
         static long GetCurrentPage()

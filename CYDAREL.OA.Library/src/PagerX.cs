@@ -112,7 +112,7 @@ namespace CYDAREL.OA.Library
         public static PagerX<T> GetPager(IQueryable<T> list, long pPageSize, long? pCurrentPage, string pUrlFormatString = null)
         {
             if (pUrlFormatString == null)
-                pUrlFormatString = WebHelper.GetPagerUrlWidthParm();
+                pUrlFormatString = WebHelper.GetPagerUrlWithParm();
 
             PagerX<T> pager = new PagerX<T>();
             pCurrentPage = pCurrentPage ?? 1;

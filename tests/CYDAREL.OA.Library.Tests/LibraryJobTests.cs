@@ -76,7 +76,7 @@ namespace CYDAREL.OA.Library.Tests
 
             // the page links keep the form's names and values as they were sent
             WebContext.Create("a%3Cb=x+y%26z%7B");
-            Assert.Equal("/upload?Page={0}&a%3cb=x+y%26z%7b", WebHelper.GetPagerUrlWidthParm(), ignoreCase: true);
+            Assert.Equal("/upload?Page={0}&a%3cb=x+y%26z%7b", WebHelper.GetPagerUrlWithParm(), ignoreCase: true);
         }
 
         enum Level : byte { Low = 1, High = 2 }

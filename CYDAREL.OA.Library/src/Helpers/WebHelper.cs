@@ -12,7 +12,7 @@ namespace CYDAREL.OA.Library.Helpers
         /// 获取带参数的分页URL 具体格式为：URL?Page={0}或URL?Key=Value&Page={0}，方便直接使用分配，Page会自动被替换
         /// </summary>
         /// <returns></returns>
-        public static string GetPagerUrlWidthParm(string[] excludeKeys = null)
+        public static string GetPagerUrlWithParm(string[] excludeKeys = null)
         {
             var pagerUrl = HttpContext.Current.Request.Url.AbsolutePath + "?Page={0}";
             var allKeys = new List<string>();
