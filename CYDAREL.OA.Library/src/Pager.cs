@@ -108,7 +108,7 @@ namespace CYDAREL.OA.Library
             if (!pCurrentPage.HasValue)
                 pCurrentPage = 1;
             
-            SqlParameter[] prams = new SqlParameter[]
+            SqlParameter[] parameters = new SqlParameter[]
             {
                     new SqlParameter("@sTable",SqlDbType.NVarChar,2000),
                     new SqlParameter("@sPkey",SqlDbType.NVarChar,50),
@@ -120,35 +120,35 @@ namespace CYDAREL.OA.Library
                     new SqlParameter("@Counts",SqlDbType.Int,4),
                     new SqlParameter("@pageCount",SqlDbType.Int,4)
             };
-            prams[0].Value = pTableName;
-            prams[1].Value = pPrimaryKey;
-            prams[2].Value = pFields;
-            prams[3].Value = pPageSize;
-            prams[4].Value = pCurrentPage;
-            prams[5].Value = pFilter;
-            prams[6].Value = pOrder;
-            prams[7].Direction = ParameterDirection.Output;
-            prams[8].Direction = ParameterDirection.Output;
+            parameters[0].Value = pTableName;
+            parameters[1].Value = pPrimaryKey;
+            parameters[2].Value = pFields;
+            parameters[3].Value = pPageSize;
+            parameters[4].Value = pCurrentPage;
+            parameters[5].Value = pFilter;
+            parameters[6].Value = pOrder;
+            parameters[7].Direction = ParameterDirection.Output;
+            parameters[8].Direction = ParameterDirection.Output;
             DataSet ds;
             try
             {
                 if (dbhelper2 != null)
-                    ds = dbhelper2.RunProcedure("GetRecordByPage", prams, "PageTable");
+                    ds = dbhelper2.RunProcedure("GetRecordByPage", parameters, "PageTable");
                 else
-                    ds = DBHelper.RunProcedure("GetRecordByPage", prams, "PageTable");
+                    ds = DBHelper.RunProcedure("GetRecordByPage", parameters, "PageTable");
             }
             catch (Exception ex)
             {
                 ds = new DataSet();
                 ds.Tables.Add(new DataTable());
-                prams[8].Value = 0;
-                prams[7].Value = 0;
+                parameters[8].Value = 0;
+                parameters[7].Value = 0;
                 SettingHelper.WriteLog(ex.Message);
             }
             
             Pager pager = new Pager();
-            pager.PageCount = Convert.ToInt32(prams[8].Value);
-            pager.Count = Convert.ToInt32(prams[7].Value);
+            pager.PageCount = Convert.ToInt32(parameters[8].Value);
+            pager.Count = Convert.ToInt32(parameters[7].Value);
             pager.CurrentPage = pCurrentPage.Value;
             pager.DT=ds.Tables[0];
             pager.UrlFormatString = pUrlFormatString;
@@ -191,9 +191,9 @@ namespace CYDAREL.OA.Library
             return GetPager(pTableName, pFilter, pOrder, GetCurrentPage(), WebHelper.GetPagerUrlWithParm(),dbhelper2);
         }
 
-        public static Pager GetPager(string pTableName, string primaryKey, string fileds, string pFilter, string pOrder = "", DBHelper2 dbhelper2 = null)
+        public static Pager GetPager(string pTableName, string primaryKey, string fields, string pFilter, string pOrder = "", DBHelper2 dbhelper2 = null)
         {
-            return GetPager(pTableName, primaryKey, fileds, 20, GetCurrentPage(), pFilter, pOrder, WebHelper.GetPagerUrlWithParm(), dbhelper2);
+            return GetPager(pTableName, primaryKey, fields, 20, GetCurrentPage(), pFilter, pOrder, WebHelper.GetPagerUrlWithParm(), dbhelper2);
         }
 
         public static Pager GetPager(string pTableName, string pPrimaryKey, string pFilter, string pOrder, DBHelper2 dbhelper2 = null)
@@ -207,10 +207,10 @@ namespace CYDAREL.OA.Library
 
         static long GetCurrentPage()
         {
-            var i = HttpContext.Current.Request.GetLong("page");
-            if (i < 1)
-                i = 1;
-            return i;
+            var page = HttpContext.Current.Request.GetLong("page");
+            if (page < 1)
+                page = 1;
+            return page;
         }
     }
 }
