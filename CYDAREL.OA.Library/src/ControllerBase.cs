@@ -54,9 +54,9 @@ namespace CYDAREL.OA.Library
             {
                 if (this.HttpContext.Session["Pages"] == null)
                     return "/Main/Welcome";
-                var ps = this.HttpContext.Session["Pages"] as List<string>;
-                if (ps.Count > 0)
-                    return ps[ps.Count - 1];
+                var pages = this.HttpContext.Session["Pages"] as List<string>;
+                if (pages.Count > 0)
+                    return pages[pages.Count - 1];
 
                 return "/Main/Welcome";
             }

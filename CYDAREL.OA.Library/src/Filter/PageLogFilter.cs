@@ -52,15 +52,15 @@ namespace CYDAREL.OA.Library.Filter
             catch { }
         }
 
-        private string GetStringByArray(string[] ss, string dot)
+        private string GetStringByArray(string[] items, string separator)
         {
             string result = "";
-            foreach (string item in ss)
+            foreach (string item in items)
             {
-                result += item + dot;
+                result += item + separator;
             }
-            if (result.Length > dot.Length)
-                result = result.Substring(0, result.Length - dot.Length);
+            if (result.Length > separator.Length)
+                result = result.Substring(0, result.Length - separator.Length);
             return result;
         }                
 
