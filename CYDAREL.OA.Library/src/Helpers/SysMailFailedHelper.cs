@@ -89,12 +89,12 @@ namespace CYDAREL.OA.Library.Helpers
         /// Parses a bounce report given as a query string (rcpt, status, from, err_code, err_msg).
         /// Only reports whose from equals the configured sender are handled.
         /// </summary>
-        public static Result HandleFailedData(string res, string from)
+        public static Result HandleFailedData(string report, string from)
         {
-            Result r = new Result();
+            Result result = new Result();
             try
             {
-                var collection = HttpUtility.ParseQueryString(res);
+                var collection = HttpUtility.ParseQueryString(report);
 
                 string rcpt = collection["rcpt"];
                 string status = collection["status"];
@@ -104,13 +104,13 @@ namespace CYDAREL.OA.Library.Helpers
                 // configured sender is also null.
                 if (mailFrom != from)
                 {
-                    return r.Return("not my from email.",false);
+                    return result.Return("not my from email.",false);
                 }
 
                 if (rcpt.IsNullOrEmpty() 
                     || status.IsNullOrEmpty())
                 {
-                    return r.Return("error data", false);
+                    return result.Return("error data", false);
                 }
 
                 SysMailFailedHistory item = new SysMailFailedHistory();
@@ -119,7 +119,7 @@ namespace CYDAREL.OA.Library.Helpers
                 item.ErrorCode = collection["err_code"];
                 item.From = collection["from"];
                 item.Status = collection["status"].ToInt();
-                item.SourceData = res.Left(500);
+                item.SourceData = report.Left(500);
 
                 // Status 0 or a non-numeric status is accepted as successful but nothing is
                 // written.
@@ -153,16 +153,16 @@ namespace CYDAREL.OA.Library.Helpers
                     // History row and blacklist change are saved together in one call.
                     db.SaveChanges();
                 }
-                r.Successful = true;
+                result.Successful = true;
 
             }
             catch (Exception ex)
             {
                 SettingHelper.WriteLog(ex, "HandleFailedData");
-                r.Message = ex.Message;
+                result.Message = ex.Message;
             }
 
-            return r;
+            return result;
         }
 
 

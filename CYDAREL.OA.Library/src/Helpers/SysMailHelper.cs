@@ -22,8 +22,8 @@ namespace CYDAREL.OA.Library.Helpers
         public static Result SendMails(string mailto, string mailsubject, string mailbody) {
             // Both comma and semicolon separate addresses; empty entries from trailing separators
             // are passed on.
-            var strTo = mailto.Split(',', ';');
-            return SendMail(strTo, mailsubject, mailbody);
+            var addresses = mailto.Split(',', ';');
+            return SendMail(addresses, mailsubject, mailbody);
         }
 
         public static Result SendMail(string mailto, string mailsubject, string mailbody, string files)
@@ -37,7 +37,7 @@ namespace CYDAREL.OA.Library.Helpers
         }
         public static Result SendMail(string[] mailto, string mailsubject, string mailbody, string[] files)
         {
-            var vr = SysMailHelper.Validate(mailto);
+            var validateResult = SysMailHelper.Validate(mailto);
             
             SMTPObject smtp = new SMTPObject()
             {
@@ -51,7 +51,7 @@ namespace CYDAREL.OA.Library.Helpers
             // the log then reads the sender from the web.config smtp section.
             if (smtp.UserName == "") smtp = null;
 
-            var r = MailHelper.SendMail(vr.Data, mailsubject, mailbody, files, smtp);
+            var sendResult = MailHelper.SendMail(validateResult.Data, mailsubject, mailbody, files, smtp);
 
             //登记发送记录
             try
@@ -77,12 +77,12 @@ namespace CYDAREL.OA.Library.Helpers
                 item.Content = mailbody;
                 item.FilesCount = files == null ? 0 : files.Length;
                 item.SendTime = DateTime.Now;
-                item.ResultMessage = r.Message;
-                item.ResultSuccessful = r.Successful;
+                item.ResultMessage = sendResult.Message;
+                item.ResultSuccessful = sendResult.Successful;
                 // When some recipients were blacklisted, their addresses are appended to the
                 // result message.
-                if(!vr.Successful)
-                    item.ResultMessage =string.Format("{0} 黑名单：{1}", r.Message, vr.Message);
+                if(!validateResult.Successful)
+                    item.ResultMessage =string.Format("{0} 黑名单：{1}", sendResult.Message, validateResult.Message);
                 // Cut to 500 characters to fit the history column.
                 item.ResultMessage = item.ResultMessage.Left(500);
                 db.AddToSysMailHistories(item);
@@ -98,7 +98,7 @@ namespace CYDAREL.OA.Library.Helpers
 
                 SettingHelper.WriteLog(ex, "记录发送邮件历史出错" + data);
             }
-            return r;
+            return sendResult;
         }
 
 
@@ -110,24 +110,24 @@ namespace CYDAREL.OA.Library.Helpers
         /// </summary>
         private static Result<string[]> Validate(string[] mailto) {
 
-            var r = new Result<string[]>();
+            var result = new Result<string[]>();
             var db = DB.GetDB();
             var blackList = db.SysMailBlackLists.Where(o => mailto.Contains(o.Email) && o.Status == true).Select(o => o.Email).ToList();
             if (blackList.Count > 0)
             {
                 var newList = mailto.ToList();
                 newList.RemoveAll(o => blackList.Contains(o));
-                r.Data = newList.ToArray();
-                r.Successful = false;
-                r.Message = string.Join(",", blackList);
+                result.Data = newList.ToArray();
+                result.Successful = false;
+                result.Message = string.Join(",", blackList);
             }
             else
             {
-                r.Data = mailto;
-                r.Successful = true;
-                r.Message = "";
+                result.Data = mailto;
+                result.Successful = true;
+                result.Message = "";
             }
-            return r;
+            return result;
         }
 
     }
