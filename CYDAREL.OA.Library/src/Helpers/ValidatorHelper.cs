@@ -64,13 +64,13 @@ namespace CYDAREL.OA.Library.Helpers
         /// 验证某个字段
         /// </summary>
         /// <param name="item"></param>
-        /// <param name="p"></param>
+        /// <param name="value"></param>
         /// <returns></returns>
-        private static ValidatorResultItem ValidatorField(ValidatorField item, string p)
+        private static ValidatorResultItem ValidatorField(ValidatorField item, string value)
         {
             var result = new ValidatorResultItem() { Successful = true, Message = "验证成功", FieldName = item.FieldName };
             //判断是否可以为空
-            if (string.IsNullOrEmpty(p))
+            if (string.IsNullOrEmpty(value))
             {
                 if (item.Required == true)
                 {
@@ -85,7 +85,7 @@ namespace CYDAREL.OA.Library.Helpers
                 if (!string.IsNullOrEmpty(item.RegularExpression))
                 {
                     Regex regularExpression = new Regex(item.RegularExpression);
-                    if (!regularExpression.IsMatch(p))
+                    if (!regularExpression.IsMatch(value))
                     {
                         result.Successful = false;
                         result.Message = string.Format("{0}格式不符合要求", item.Description);
@@ -97,13 +97,13 @@ namespace CYDAREL.OA.Library.Helpers
                 switch (item.FieldType)
                 {
                     case "String":
-                        if (item.MinLength > 0 && p.Length < item.MinLength)
+                        if (item.MinLength > 0 && value.Length < item.MinLength)
                         {
                             result.Successful = false;
                             result.Message = string.Format("{0}长度不能小于{1}", item.Description, item.MinLength);
                             return result;
                         }
-                        if (item.MaxLength > 0 && p.Length > item.MaxLength)
+                        if (item.MaxLength > 0 && value.Length > item.MaxLength)
                         {
                             result.Successful = false;
                             result.Message = string.Format("{0}长度不能大于{1}", item.Description, item.MaxLength);
@@ -113,10 +113,10 @@ namespace CYDAREL.OA.Library.Helpers
                     case "Number":
                         //验证是数字类型
                         //验证范围
-                        if (string.IsNullOrEmpty(p)) break;
+                        if (string.IsNullOrEmpty(value)) break;
                         try
                         {
-                            decimal d = decimal.Parse(p);
+                            decimal d = decimal.Parse(value);
                             if (d == 0 && item.Required == true)
                             {
                                 result.Successful = false;
@@ -147,7 +147,7 @@ namespace CYDAREL.OA.Library.Helpers
                         //验证日期类型
                         try
                         {
-                            DateTime tm = DateTime.Parse(p);
+                            DateTime tm = DateTime.Parse(value);
                         }
                         catch
                         {
