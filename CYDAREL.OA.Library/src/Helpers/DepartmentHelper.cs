@@ -86,27 +86,27 @@ namespace CYDAREL.OA.Library.Helpers
         /// <summary>
         /// 创建部门Option的HTML代码
         /// </summary>
-        public static string WriteDepartmentDropdownOptions(SysDepartment pDept, int pLength, long? pId)
+        public static string WriteDepartmentDropdownOptions(SysDepartment pDept, int pDepth, long? pId)
         {
             List<SysDepartment> Dept = CacheHelper.SysDepartmentList;
 
             // The indent prefix repeats once per level: depth 0 gives none, depth 2 gives "├─├─".
-            string viewStr = "";
-            for (int i = 0; i < pLength; i++)
+            string indent = "";
+            for (int i = 0; i < pDepth; i++)
             {
-                viewStr += "├─";
+                indent += "├─";
             }
             var sb = new StringBuilder();
             // A null pId is compared as 0, so no option is selected unless a department has id 0.
-            sb.AppendLine(string.Format("<option value=\"{0}\"{3}>{2}{1}</option>", pDept.Id, HttpUtility.HtmlEncode(pDept.Name), viewStr, pDept.Id == (pId ?? 0) ? " selected=\"selected\"" : ""));
+            sb.AppendLine(string.Format("<option value=\"{0}\"{3}>{2}{1}</option>", pDept.Id, HttpUtility.HtmlEncode(pDept.Name), indent, pDept.Id == (pId ?? 0) ? " selected=\"selected\"" : ""));
             var subDeptList = Dept.Where(o => o.ParentId == pDept.Id).ToList();
             if (subDeptList.Count > 0)
             {
                 // Depth grows only for children, so siblings share the same indent.
-                pLength++;
+                pDepth++;
                 foreach (var item in subDeptList.OrderBy(o => o.SortNo))
                 {
-                    sb.AppendLine(WriteDepartmentDropdownOptions(item, pLength, pId));
+                    sb.AppendLine(WriteDepartmentDropdownOptions(item, pDepth, pId));
                 }
             }
             return sb.ToString();
@@ -136,9 +136,9 @@ namespace CYDAREL.OA.Library.Helpers
         public static string GetDepartmentName(long pId)
         {
             List<SysDepartment> Dept = CacheHelper.SysDepartmentList;
-            SysDepartment SysDepartment = Dept.FirstOrDefault(o => o.Id == pId);
-            if (SysDepartment != null)
-                return SysDepartment.Name;
+            SysDepartment department = Dept.FirstOrDefault(o => o.Id == pId);
+            if (department != null)
+                return department.Name;
             // Unknown ids give an empty string rather than null.
             return "";
         }

@@ -51,16 +51,16 @@ namespace CYDAREL.OA.Library.Helpers
         private static List<SelectListItem> GetEnumSelectList(Type pType, byte? pValue)
         {
             var enumNames = Enum.GetNames(pType);
-            var enumVs = Enum.GetValues(pType).Cast<object>().Select(o => Convert.ToInt32(o)).ToArray();
+            var enumValues = Enum.GetValues(pType).Cast<object>().Select(o => Convert.ToInt32(o)).ToArray();
 
             // This builds every name-value pair, then keeps only the pair where the value sits at
             // the same index as the name, so n names give n items after filtering n×n pairs.
             var enumValuesAndNames = from n in enumNames
-                                     from v in enumVs
+                                     from v in enumValues
                                      select new { n, v };
             //linq查出来的结果要正确过滤
             var joinEnumValuesAndNames = from c in enumValuesAndNames
-                           where enumVs[Array.IndexOf(enumNames, c.n)] == c.v
+                           where enumValues[Array.IndexOf(enumNames, c.n)] == c.v
                            select new SelectListItem()
                                       {
                                           // Selection compares text forms, so pValue 3 selects the

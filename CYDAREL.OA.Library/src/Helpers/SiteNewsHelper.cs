@@ -33,20 +33,20 @@ namespace CYDAREL.OA.Library.Helpers
         /// </summary>
         public static string GetNewsCategoryName(string cId, long? spaceId = null)
         {
-            var SiteNewsCategory = GetNewsCategory(cId, spaceId);
-            if (SiteNewsCategory == null || SiteNewsCategory.Id == 0)
+            var category = GetNewsCategory(cId, spaceId);
+            if (category == null || category.Id == 0)
                 return "默认分类";
-            return SiteNewsCategory.Name;
+            return category.Name;
         }
         /// <summary>
         /// 取得新闻类别实体
         /// </summary>
         public static SiteNewsCategory GetNewsCategory(string cId, long? spaceId = null)
         {
-            var SiteNewsCategory = CacheHelper.NewsCategoryList.FirstOrDefault(o => o.CategoryId == cId && (spaceId == null || o.SpaceId == spaceId));
-            if (SiteNewsCategory == null)
-                SiteNewsCategory = new SiteNewsCategory();
-            return SiteNewsCategory;
+            var category = CacheHelper.NewsCategoryList.FirstOrDefault(o => o.CategoryId == cId && (spaceId == null || o.SpaceId == spaceId));
+            if (category == null)
+                category = new SiteNewsCategory();
+            return category;
         }
         /// <summary>
         /// 取得前N条新闻
