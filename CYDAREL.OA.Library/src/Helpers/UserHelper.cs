@@ -324,7 +324,7 @@ namespace CYDAREL.OA.Library.Helpers
             return CacheHelper.SysUserList.FirstOrDefault(o => o.Id == id);
         }
 
-        public static string GetUserNameId(long? id)
+        public static string GetUserNameById(long? id)
         {
             SysUser user = GetUserById(id);
             if (user != null) return user.FullName;
