@@ -83,8 +83,8 @@ namespace CYDAREL.OA.Library.Controllers
 
         public ActionResult ContentSetting(string id)
         {
-            GWOAEntities entity_rw = BF.Context;
-            SiteContent entity=entity_rw.SiteContents.FirstOrDefault(o => o.Keyword == id);
+            GWOAEntities context = BF.Context;
+            SiteContent entity=context.SiteContents.FirstOrDefault(o => o.Keyword == id);
             
             if(entity==null)
             return ShowMessage("错误的数据");
@@ -95,15 +95,15 @@ namespace CYDAREL.OA.Library.Controllers
         [ClearCacheFilter(CacheName = "SiteContentList"), ValidateInput(false)]
         public ActionResult ContentSettingSaveAction(string id, string content)
         {
-            GWOAEntities entity_rw = BF.Context;
-            SiteContent entity = entity_rw.SiteContents.FirstOrDefault(o => o.Keyword == id);
+            GWOAEntities context = BF.Context;
+            SiteContent entity = context.SiteContents.FirstOrDefault(o => o.Keyword == id);
 
             if (entity == null)
                 return ShowMessage("错误的数据");
 
             entity.Content = content;
 
-            entity_rw.SaveChanges();
+            context.SaveChanges();
 
             return RedirectUrl("保存成功", string.Format("/Site/ContentSetting/{0}",id));
         }
@@ -286,27 +286,27 @@ namespace CYDAREL.OA.Library.Controllers
 
         public ActionResult NewsEdit(long? Id)
         {
-            GWOAEntities entity_rw = BLL.BLLFactory.BF.Context;
-            SiteNew siteNews = entity_rw.SiteNews.FirstOrDefault(o => o.Id == Id);
+            GWOAEntities context = BLL.BLLFactory.BF.Context;
+            SiteNew siteNews = context.SiteNews.FirstOrDefault(o => o.Id == Id);
             if (siteNews == null) return ShowMessage("错误的数据");
             ViewData["CategoryId"] = siteNews.CategoryId;
             ViewData["CateList"] = Helpers.SiteNewsHelper.GetNewsCategoryList("", SpaceId);
-            ViewData["NewsAttachment"] = entity_rw.SiteNewsAttachments.Where(o => o.NewsId == Id).ToList();
+            ViewData["NewsAttachment"] = context.SiteNewsAttachments.Where(o => o.NewsId == Id).ToList();
             return View("sitenews/newsedit", siteNews);
         }
 
         public ActionResult NewsAttachmentDelete(long? Id)
         {
             string result = "";
-            GWOAEntities rw = BLL.BLLFactory.BF.Context;
+            GWOAEntities context = BLL.BLLFactory.BF.Context;
 
-            SiteNewsAttachment entity = rw.SiteNewsAttachments.FirstOrDefault(o => o.Id == Id);
+            SiteNewsAttachment entity = context.SiteNewsAttachments.FirstOrDefault(o => o.Id == Id);
             if (entity == null) result = "错误的数据"; 
             else
             {
                 FileHelper.DeleteFile(Server.MapPath(entity.Url));
-                rw.SiteNewsAttachments.DeleteObject(entity);
-                rw.SaveChanges();
+                context.SiteNewsAttachments.DeleteObject(entity);
+                context.SaveChanges();
                 result = "删除附件成功";
             }
             return new ContentResult { Content = result };
@@ -315,9 +315,9 @@ namespace CYDAREL.OA.Library.Controllers
        public ActionResult NewsImageDelete(long? Id)
         {
             string result = "";
-            GWOAEntities rw = BLL.BLLFactory.BF.Context;
+            GWOAEntities context = BLL.BLLFactory.BF.Context;
 
-            SiteNew entity = rw.SiteNews.FirstOrDefault(o => o.Id == Id);
+            SiteNew entity = context.SiteNews.FirstOrDefault(o => o.Id == Id);
             if (entity == null) result = "错误的数据";
             else
             {
@@ -327,7 +327,7 @@ namespace CYDAREL.OA.Library.Controllers
                 }
                 catch { }
                 entity.ImageUrl = "";
-                rw.SaveChanges();
+                context.SaveChanges();
                 result = "删除图片成功";
             }
             ActionResult action = new ContentResult { Content = result };
@@ -342,7 +342,7 @@ namespace CYDAREL.OA.Library.Controllers
 
            string path = FileHelper.FileUpLoad("ImageData", "/Uploads/News/images");
 
-           var entity_rw = BLL.BLLFactory.BF.Context;
+           var context = BLL.BLLFactory.BF.Context;
 
            SiteNew entity;
            if (!Id.HasValue || Id == 0)
@@ -350,11 +350,11 @@ namespace CYDAREL.OA.Library.Controllers
                entity = new SiteNew();
                entity.ReadCount = 0;
                entity.SpaceId = SpaceId;
-               entity_rw.SiteNews.AddObject(entity);
+               context.SiteNews.AddObject(entity);
            }
            else
            {
-               entity = entity_rw.SiteNews.FirstOrDefault(o => o.Id == Id);
+               entity = context.SiteNews.FirstOrDefault(o => o.Id == Id);
                if (entity == null) return ShowMessage("错误的数据！");
                //当有新图片上传，删除旧图片
                try
@@ -369,7 +369,7 @@ namespace CYDAREL.OA.Library.Controllers
 
            if (!string.IsNullOrEmpty(path)) entity.ImageUrl = path;
 
-           entity_rw.SaveChanges();
+           context.SaveChanges();
 
            var attachmentResult = SaveNewsAttachments(entity.Id, Request.Files);
            if (!attachmentResult.Successful) return ShowMessage(attachmentResult.Message);
@@ -380,31 +380,31 @@ namespace CYDAREL.OA.Library.Controllers
         //删除
         public ActionResult NewsDelete(long? Id)
         {
-            GWOAEntities entity_rw = BLL.BLLFactory.BF.Context;
-            SiteNew entity = entity_rw.SiteNews.FirstOrDefault(o => o.Id == Id);
+            GWOAEntities context = BLL.BLLFactory.BF.Context;
+            SiteNew entity = context.SiteNews.FirstOrDefault(o => o.Id == Id);
 
             if (entity == null) return ShowMessage("错误的数据");
 
             //删除相应的附件
-            long[] attIds = entity_rw.SiteNewsAttachments.Where(o => o.NewsId == Id).Select(o => o.Id).ToArray();
+            long[] attIds = context.SiteNewsAttachments.Where(o => o.NewsId == Id).Select(o => o.Id).ToArray();
 
             //图片
             FileHelper.DeleteFile(Server.MapPath(entity.ImageUrl));
-            entity_rw.SiteNews.DeleteObject(entity);
+            context.SiteNews.DeleteObject(entity);
             //清除类别
             Helpers.CacheHelper.ClearNewsCategoryListCache();
 
             foreach (long attId in attIds)
             {
-                var entitydtl = entity_rw.SiteNewsAttachments.FirstOrDefault(o => o.Id == attId);
-                if (entitydtl != null)
+                var attachment = context.SiteNewsAttachments.FirstOrDefault(o => o.Id == attId);
+                if (attachment != null)
                 {
-                    FileHelper.DeleteFile(Server.MapPath(entitydtl.Url));
-                    entity_rw.SiteNewsAttachments.DeleteObject(entitydtl);
+                    FileHelper.DeleteFile(Server.MapPath(attachment.Url));
+                    context.SiteNewsAttachments.DeleteObject(attachment);
                 }
             }
 
-            entity_rw.SaveChanges();
+            context.SaveChanges();
             return RedirectUrl("删除成功", string.Format("/site/NewsList?CategoryId={0}", entity.CategoryId.Substring(0, 2)));
         }
         [PageLogFilter]
@@ -421,7 +421,7 @@ namespace CYDAREL.OA.Library.Controllers
         public CYDAREL.Basic.Result SaveNewsAttachments(long NewsId, System.Web.HttpFileCollectionBase files)
         {
             CYDAREL.Basic.Result result = new CYDAREL.Basic.Result();
-            GWOAEntities entity_rw = BLL.BLLFactory.BF.Context;
+            GWOAEntities context = BLL.BLLFactory.BF.Context;
             try
             {
 
@@ -470,9 +470,9 @@ namespace CYDAREL.OA.Library.Controllers
                     entity.Url = saveFileName.Replace("\\", "/");
                     entity.Name = Path.GetFileName(file.FileName);
 
-                    entity_rw.AddToSiteNewsAttachments(entity);
+                    context.AddToSiteNewsAttachments(entity);
                 }
-                entity_rw.SaveChanges();
+                context.SaveChanges();
                 result.Successful = true;
 
                 return result;
@@ -487,7 +487,7 @@ namespace CYDAREL.OA.Library.Controllers
 
         public ActionResult  NewsCategorySaveAction(long? Id)
         {
-            GWOAEntities entity_rw = BF.Context;
+            GWOAEntities context = BF.Context;
 
             SiteNewsCategory entity = new SiteNewsCategory();
 
@@ -495,16 +495,16 @@ namespace CYDAREL.OA.Library.Controllers
             {
                 this.TryUpdateModel(entity);
                 entity.SpaceId = SpaceId;
-                entity_rw.AddToSiteNewsCategories(entity);
+                context.AddToSiteNewsCategories(entity);
             }
             else
             {
-                entity = entity_rw.SiteNewsCategories.FirstOrDefault(o => o.Id == Id);
+                entity = context.SiteNewsCategories.FirstOrDefault(o => o.Id == Id);
                 if (entity == null) return ShowMessage("错误的数据");
                 this.TryUpdateModel(entity);
             }
 
-            entity_rw.SaveChanges();
+            context.SaveChanges();
 
             Helpers.CacheHelper.ClearNewsCategoryListCache();
 
@@ -516,12 +516,12 @@ namespace CYDAREL.OA.Library.Controllers
         
         public ActionResult NewsCategoryDelete(long? Id)
         {
-            GWOAEntities entity_rw = BF.Context;
-            SiteNewsCategory entity =entity_rw.SiteNewsCategories.FirstOrDefault(o=>o.Id==Id && o.SpaceId==SpaceId);
+            GWOAEntities context = BF.Context;
+            SiteNewsCategory entity =context.SiteNewsCategories.FirstOrDefault(o=>o.Id==Id && o.SpaceId==SpaceId);
             if (entity == null) return ShowMessage("错误的数据");
 
-            entity_rw.SiteNewsCategories.DeleteObject(entity);
-            entity_rw.SaveChanges();
+            context.SiteNewsCategories.DeleteObject(entity);
+            context.SaveChanges();
 
             Helpers.CacheHelper.ClearNewsCategoryListCache();
             
@@ -551,20 +551,20 @@ namespace CYDAREL.OA.Library.Controllers
 
         public ActionResult VoteEdit(long? Id)
         {
-            GWOAEntities rw=BF.Context;
+            GWOAEntities context=BF.Context;
             
-            ViewData["ItemList"] = rw.SiteVoteItems.Where(o => o.VoteId == Id).ToList();
+            ViewData["ItemList"] = context.SiteVoteItems.Where(o => o.VoteId == Id).ToList();
 
-            return View("SiteVote/Vote",rw.SiteVotes.FirstOrDefault(o=>o.Id==Id));
+            return View("SiteVote/Vote",context.SiteVotes.FirstOrDefault(o=>o.Id==Id));
         }
 
 
         public ActionResult VoteItemDelete(long? Id)
         {
-            GWOAEntities rw = BF.Context;
+            GWOAEntities context = BF.Context;
 
 
-            SiteVoteItem entity = rw.SiteVoteItems.FirstOrDefault(o => o.Id == Id);
+            SiteVoteItem entity = context.SiteVoteItems.FirstOrDefault(o => o.Id == Id);
 
             if (entity == null || !IsMyDepartmentVote(entity.SiteVote))
             {
@@ -574,8 +574,8 @@ namespace CYDAREL.OA.Library.Controllers
             {
                 long? VoteId = entity.VoteId;
 
-                rw.SiteVoteItems.DeleteObject(entity);
-                rw.SaveChanges();
+                context.SiteVoteItems.DeleteObject(entity);
+                context.SaveChanges();
                 return RedirectUrl("删除成功", string.Format("/Site/VoteEdit/{0}", VoteId));
             }
 
@@ -583,17 +583,17 @@ namespace CYDAREL.OA.Library.Controllers
 
         public ActionResult VoteSaveAction(long? Id)
         {
-            GWOAEntities rw = BF.Context;
+            GWOAEntities context = BF.Context;
             
-            SiteVote vote = rw.SiteVotes.FirstOrDefault(o=>o.Id==Id);
+            SiteVote vote = context.SiteVotes.FirstOrDefault(o=>o.Id==Id);
 
             if (vote == null)
             {
                 vote = new SiteVote();
                 UpdateModel(vote);
                 vote.DepartmentId = Helpers.UserHelper.CurrentDeptId;
-                rw.SiteVotes.AddObject(vote);
-                rw.SaveChanges();
+                context.SiteVotes.AddObject(vote);
+                context.SaveChanges();
             }
             else if (!IsMyDepartmentVote(vote)) return ShowMessage("数据错误，请重试！");
             else UpdateModel(vote, new string[] { "title","PoliceStationId","OnTop" });
@@ -601,30 +601,30 @@ namespace CYDAREL.OA.Library.Controllers
             string rows = Request["DtlId"].ToString();
                         string[] idRows = rows.Split(',');
 
-            foreach (var rw_item in idRows)
+            foreach (var idRow in idRows)
             {
 
-                string title = Request["Title" + rw_item].ToString();                
+                string title = Request["Title" + idRow].ToString();                
 
                 if (!string.IsNullOrEmpty(title))
                 {
                     //判断是否已有本项
-                    long dtlId = rw_item.ToLong();
-                    SiteVoteItem entity = rw.SiteVoteItems.FirstOrDefault(o => o.Id == dtlId && o.VoteId == vote.Id);
+                    long dtlId = idRow.ToLong();
+                    SiteVoteItem entity = context.SiteVoteItems.FirstOrDefault(o => o.Id == dtlId && o.VoteId == vote.Id);
                     if (entity == null)
                     {
                         entity = new SiteVoteItem();
                         entity.VoteId = vote.Id;
-                        rw.SiteVoteItems.AddObject(entity);
+                        context.SiteVoteItems.AddObject(entity);
                     }
 
                     entity.Title = title; 
-                    entity.Count = Request["Count" + rw_item].ToInt();
+                    entity.Count = Request["Count" + idRow].ToInt();
 
                 }
             }
 
-            rw.SaveChanges();
+            context.SaveChanges();
 
             return RedirectUrl("保存成功！", string.Format("/Site/VoteEdit/{0}",vote.Id));
         }
@@ -650,8 +650,8 @@ namespace CYDAREL.OA.Library.Controllers
 
         public ActionResult VoteDelete(long? Id)
         {
-            GWOAEntities rw = BF.Context;
-            SiteVote entity = rw.SiteVotes.FirstOrDefault(o=>o.Id==Id);
+            GWOAEntities context = BF.Context;
+            SiteVote entity = context.SiteVotes.FirstOrDefault(o=>o.Id==Id);
 
             if (entity == null || !IsMyDepartmentVote(entity))
             {
@@ -659,8 +659,8 @@ namespace CYDAREL.OA.Library.Controllers
             }
             else
             {
-                rw.SiteVotes.DeleteObject(entity);
-                rw.SaveChanges();
+                context.SiteVotes.DeleteObject(entity);
+                context.SaveChanges();
                 return RedirectUrl("删除成功", string.Format("/Site/VoteList"));
             }
         }
@@ -668,13 +668,13 @@ namespace CYDAREL.OA.Library.Controllers
         public ActionResult VoteView(long? Id)
         {
 
-            GWOAEntities rw = BF.Context;
+            GWOAEntities context = BF.Context;
 
-            SiteVote entity = rw.SiteVotes.FirstOrDefault(o=>o.Id==Id);
+            SiteVote entity = context.SiteVotes.FirstOrDefault(o=>o.Id==Id);
 
             if (entity == null) return ShowMessage("错误的数据");
 
-            ViewData["ItemList"] = rw.SiteVoteItems.Where(o => o.VoteId == Id).ToList();
+            ViewData["ItemList"] = context.SiteVoteItems.Where(o => o.VoteId == Id).ToList();
             return View("SiteVote/VoteView", entity);
         }
     }
