@@ -1348,8 +1348,8 @@ namespace CYDAREL.OA.Library.Controllers
             //存储更新包
             var SaveToFile = string.Format("/update/history/{0}.zip", fileName);
             var file = FileHelper.FileUpLoad2("File", SaveToFile);
-            var SaveToFile2 = Server.MapPath(SaveToFile);
-            var unzipResult = FileHelper.UnZipFile(SaveToFile2, Server.MapPath("/"));
+            var SaveToFilePath = Server.MapPath(SaveToFile);
+            var unzipResult = FileHelper.UnZipFile(SaveToFilePath, Server.MapPath("/"));
             if (!unzipResult.Successful)
             {
                 return ShowMessage(unzipResult.Message);
@@ -1454,12 +1454,12 @@ namespace CYDAREL.OA.Library.Controllers
                 return ShowErrorMessage();
             }
             var db = DB.GetDB();
-            var obj = db.FlowGroups.FirstOrDefault(o => o.Id == Id);
-            if (obj == null)
+            var data = db.FlowGroups.FirstOrDefault(o => o.Id == Id);
+            if (data == null)
             {
                 return ShowErrorMessage();
             }
-            db.DeleteObject(obj);
+            db.DeleteObject(data);
             db.SaveChanges();
             CacheHelper.ClearFlowGroupListCache();
             return RedirectBack("删除成功");
@@ -1551,10 +1551,10 @@ namespace CYDAREL.OA.Library.Controllers
             var deptids = Request.GetString("SelectDeptId").Split(',');
             foreach (var item in deptids)
             {
-                var dpid = item.ToLong();
-                var dp = DepartmentHelper.All.FirstOrDefault(o => o.Id == dpid);
-                if (dp != null)
-                    data.FlowNodeDefineDepartments.Add(new Models.FlowNodeDefineDepartment() { DepartmentId = dpid });
+                var deptId = item.ToLong();
+                var dept = DepartmentHelper.All.FirstOrDefault(o => o.Id == deptId);
+                if (dept != null)
+                    data.FlowNodeDefineDepartments.Add(new Models.FlowNodeDefineDepartment() { DepartmentId = deptId });
             }
 
             db.SaveChanges();
@@ -1570,12 +1570,12 @@ namespace CYDAREL.OA.Library.Controllers
                 return ShowErrorMessage();
             }
             var db = DB.GetDB();
-            var obj = db.FlowNodeDefines.FirstOrDefault(o => o.Id == Id);
-            if (obj == null)
+            var data = db.FlowNodeDefines.FirstOrDefault(o => o.Id == Id);
+            if (data == null)
             {
                 return ShowErrorMessage();
             }
-            db.DeleteObject(obj);
+            db.DeleteObject(data);
             db.SaveChanges();
             CacheHelper.ClearFlowNodeDefineListCache();
             return RedirectBack("删除成功");
@@ -1658,12 +1658,12 @@ namespace CYDAREL.OA.Library.Controllers
                 return ShowErrorMessage();
             }
             var db = DB.GetDB();
-            var obj = db.FlowDefines.FirstOrDefault(o => o.Id == Id);
-            if (obj == null)
+            var data = db.FlowDefines.FirstOrDefault(o => o.Id == Id);
+            if (data == null)
             {
                 return ShowErrorMessage();
             }
-            db.DeleteObject(obj);
+            db.DeleteObject(data);
             db.SaveChanges();
             CacheHelper.ClearFlowDefineListCache();
             return RedirectBack("删除成功");
@@ -1757,12 +1757,12 @@ namespace CYDAREL.OA.Library.Controllers
                 return ShowErrorMessage();
             }
             var db = DB.GetDB();
-            var obj = db.FlowNextNodeDefines.FirstOrDefault(o => o.Id == Id);
-            if (obj == null)
+            var data = db.FlowNextNodeDefines.FirstOrDefault(o => o.Id == Id);
+            if (data == null)
             {
                 return ShowErrorMessage();
             }
-            db.DeleteObject(obj);
+            db.DeleteObject(data);
             db.SaveChanges();
             CacheHelper.ClearFlowDefineListCache();
             return RedirectBack("删除成功");
@@ -1848,12 +1848,12 @@ namespace CYDAREL.OA.Library.Controllers
                 return ShowErrorMessage();
             }
             var db = DB.GetDB();
-            var obj = db.SysLanguages.FirstOrDefault(o => o.Id == Id);
-            if (obj == null)
+            var data = db.SysLanguages.FirstOrDefault(o => o.Id == Id);
+            if (data == null)
             {
                 return ShowErrorMessage();
             }
-            db.DeleteObject(obj);
+            db.DeleteObject(data);
             db.SaveChanges();
             LanguageHelper.ClearSysLanguageListCache();
             return RedirectBack("删除成功");
@@ -1976,13 +1976,13 @@ namespace CYDAREL.OA.Library.Controllers
                 return ShowErrorMessage();
             }
             var db = DB.GetDB();
-            var obj = db.SysLanguageWords.FirstOrDefault(o => o.Id == Id);
-            if (obj == null)
+            var data = db.SysLanguageWords.FirstOrDefault(o => o.Id == Id);
+            if (data == null)
             {
                 return ShowErrorMessage();
             }
 
-            db.DeleteObject(obj);
+            db.DeleteObject(data);
             db.SaveChanges();
             LanguageHelper.ClearDictsCache();
             return RedirectBack("删除成功");
@@ -2036,7 +2036,7 @@ namespace CYDAREL.OA.Library.Controllers
             string path = Server.MapPath("/uploads/temp");
             if (!Directory.Exists(path))
                 Directory.CreateDirectory(path);
-            var Save = Path.Combine(path, "translate.xls");
+            var savePath = Path.Combine(path, "translate.xls");
             var db = DB.GetDB();
             //取出全部词语
             var list = db.SysLanguageWords.ToList();
@@ -2055,8 +2055,8 @@ namespace CYDAREL.OA.Library.Controllers
                 }
                 words.Add(wordlist);
             }
-            ExcelHelper.Write(Save, words, "translate");
-            return File(Save, "application/xls", "translate.xls");
+            ExcelHelper.Write(savePath, words, "translate");
+            return File(savePath, "application/xls", "translate.xls");
         }
 
         public ActionResult SysLanguageWordItemImport()
@@ -2072,22 +2072,22 @@ namespace CYDAREL.OA.Library.Controllers
             //还可以解析XLS文件
             if (ext == ".csv")
             {
-                var Save = Path.Combine(path, "translate.csv");
+                var savePath = Path.Combine(path, "translate.csv");
                 //上传文件并解析
                 var upresult = FileHelper.FileUpLoad2("csvFile", "/uploads/temp/translate.csv");
                 if (!upresult.Successful) return ShowMessage(upresult.Message);
-                var csvResult = CsvHelper.Read(Save);
+                var csvResult = CsvHelper.Read(savePath);
                 if (!csvResult.Successful)
                     return ShowMessage("错误的文件格式或者路径");
                 words = csvResult.Data;
             }
             if (ext == ".xls")
             {
-                var Save = Path.Combine(path, "translate.xls");
+                var savePath = Path.Combine(path, "translate.xls");
                 //上传文件并解析
                 var upresult = FileHelper.FileUpLoad2("csvFile", "/uploads/temp/translate.xls");
                 if (!upresult.Successful) return ShowMessage(upresult.Message);
-                var excelResult = ExcelHelper.Read(Save);
+                var excelResult = ExcelHelper.Read(savePath);
                 if (!excelResult.Successful)
                     return ShowMessage(excelResult.Message);
                 words = excelResult.Data;
@@ -2113,11 +2113,11 @@ namespace CYDAREL.OA.Library.Controllers
                     //第一个位置是语言名称
                     var lan = word[2 + i * 2];
                     var content = word[2 + i * 2 + 1];
-                    var dbword2 = dbwordItems.FirstOrDefault(o => o.WordId == dbword.Id && o.SysLanguage.Name == lan);
+                    var dbwordItem = dbwordItems.FirstOrDefault(o => o.WordId == dbword.Id && o.SysLanguage.Name == lan);
                     //如果没找到该翻译，提示错误
-                    if (dbword2 == null)
+                    if (dbwordItem == null)
                         return ShowMessage(string.Format("错误的翻译数据{0}:{1}", word[0], lan));
-                    dbword2.Content = content;
+                    dbwordItem.Content = content;
                 }
             }
             db.SaveChanges();
@@ -2259,12 +2259,12 @@ namespace CYDAREL.OA.Library.Controllers
                 return ShowErrorMessage();
             }
             var db = DB.GetDB();
-            var obj = db.SysMailHistories.FirstOrDefault(o => o.Id == Id);
-            if (obj == null)
+            var data = db.SysMailHistories.FirstOrDefault(o => o.Id == Id);
+            if (data == null)
             {
                 return ShowErrorMessage();
             }
-            db.DeleteObject(obj);
+            db.DeleteObject(data);
             db.SaveChanges();
             return RedirectBack("删除成功");
         }
@@ -2324,8 +2324,8 @@ namespace CYDAREL.OA.Library.Controllers
             }
             try
             {
-                var temp = new System.Web.Script.Serialization.JavaScriptSerializer();
-                var settingDict = temp.Deserialize<Dictionary<string, string>>(settings);
+                var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
+                var settingDict = serializer.Deserialize<Dictionary<string, string>>(settings);
                 if(settingDict==null)
                     return ShowMessage("没有设置配置项");
 
@@ -2362,12 +2362,12 @@ namespace CYDAREL.OA.Library.Controllers
                 return ShowErrorMessage();
             }
             var db = DB.GetDB();
-            var obj = db.SysSpaces.FirstOrDefault(o => o.Id == Id);
-            if (obj == null)
+            var data = db.SysSpaces.FirstOrDefault(o => o.Id == Id);
+            if (data == null)
             {
                 return ShowErrorMessage();
             }
-            db.DeleteObject(obj);
+            db.DeleteObject(data);
             db.SaveChanges();
             return RedirectBack("删除成功");
         }
