@@ -241,7 +241,7 @@ namespace CYDAREL.OA.Library.Controllers
             System.Drawing.Bitmap image = new System.Drawing.Bitmap(200, 60);
             System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image);
             g.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.LightBlue), 0, 0, 200, 60);
-            System.Drawing.Font f = new System.Drawing.Font(System.Drawing.FontFamily.GenericSerif, 48.0F,
+            System.Drawing.Font font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSerif, 48.0F,
                 System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
             Random r = new Random();
             System.Security.Cryptography.RandomNumberGenerator rng = System.Security.Cryptography.RandomNumberGenerator.Create();
@@ -250,15 +250,15 @@ namespace CYDAREL.OA.Library.Controllers
             for (int i = 0; i < id; i++)
             {
                 vText.Append(allText.Substring(NextSecure(rng, allText.Length), 1));
-                g.DrawString(vText[vText.Length - 1].ToString(), f, new System.Drawing.SolidBrush(System.Drawing.Color.Blue), i * 38, r.Next(0, 15));
+                g.DrawString(vText[vText.Length - 1].ToString(), font, new System.Drawing.SolidBrush(System.Drawing.Color.Blue), i * 38, r.Next(0, 15));
             }
-            System.Drawing.Pen p1 = new System.Drawing.Pen(new System.Drawing.SolidBrush(System.Drawing.Color.Blue), 2f);
+            System.Drawing.Pen pen = new System.Drawing.Pen(new System.Drawing.SolidBrush(System.Drawing.Color.Blue), 2f);
             for (int i = 0; i < 10; i++)
             {
-                g.DrawLine(p1, new System.Drawing.Point(r.Next(0, 199), r.Next(0, 59)), new System.Drawing.Point(r.Next(0, 199), r.Next(0, 59)));
+                g.DrawLine(pen, new System.Drawing.Point(r.Next(0, 199), r.Next(0, 59)), new System.Drawing.Point(r.Next(0, 199), r.Next(0, 59)));
             }
             image.Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Gif);
-            p1.Dispose(); f.Dispose(); g.Dispose(); image.Dispose();
+            pen.Dispose(); font.Dispose(); g.Dispose(); image.Dispose();
             Session["ValidationCode"] = vText.ToString();
             Response.End();
             return null;
