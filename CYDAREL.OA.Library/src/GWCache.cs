@@ -24,9 +24,8 @@ namespace CYDAREL.OA.Library
                     var data = HttpContext.Current.Items[key];
                     if (data == null)
                     {
-                        var cache = CacheContainer.Get(key);
-                        data = cache;
-                        HttpContext.Current.Items[key] = cache;
+                        data = CacheContainer.Get(key);
+                        HttpContext.Current.Items[key] = data;
                     }
 
                     return data;
@@ -90,8 +89,7 @@ namespace CYDAREL.OA.Library
 
         public object Get(string key)
         {
-            var rValue = HttpRuntime.Cache[key];
-            return rValue;
+            return HttpRuntime.Cache[key];
         }
 
         public void Clear()

@@ -79,8 +79,7 @@ namespace CYDAREL.OA.Library
 
         public object Get(string key)
         {
-            var rValue = cache.Get(key);
-            return rValue;
+            return cache.Get(key);
         }
 
         private void WriteLog(string msg)

@@ -330,8 +330,7 @@ namespace CYDAREL.OA.Library.Controllers
                 context.SaveChanges();
                 result = "删除图片成功";
             }
-            ActionResult action = new ContentResult { Content = result };
-            return action;
+            return new ContentResult { Content = result };
         }
 
        [ValidateInput(false)]

@@ -107,7 +107,7 @@ namespace CYDAREL.OA.Library.Controllers
         [ClearCacheFilter(CacheNameList = new string[] { "SysMenuList", "SysUserInMenuList" })]
         public ActionResult SysMenuDeleteAll(string ids)
         {
-            var Result = DBHelper.ExecuteSql(string.Format("delete from sysmenu where id in ({0})", string.Join(",", ids.ToLongArray())));
+            DBHelper.ExecuteSql(string.Format("delete from sysmenu where id in ({0})", string.Join(",", ids.ToLongArray())));
             return RedirectBack(MessageConstants.DELETE_SUCCESS);
         }
         #endregion
@@ -1233,7 +1233,7 @@ namespace CYDAREL.OA.Library.Controllers
         [ClearCacheFilter(CacheName = "SysSetting")]
         public ActionResult SysSettingDelete(long id)
         {
-            var result = BF.SysSettingBLL.Delete(id);
+            BF.SysSettingBLL.Delete(id);
             return RedirectUrl(MessageConstants.DELETE_SUCCESS, "/Sys/SysSetting");
         }
         #endregion
@@ -1347,7 +1347,7 @@ namespace CYDAREL.OA.Library.Controllers
                 return ShowMessage("已经更新过该更新包");
             //存储更新包
             var SaveToFile = string.Format("/update/history/{0}.zip", fileName);
-            var file = FileHelper.FileUpLoad2("File", SaveToFile);
+            FileHelper.FileUpLoad2("File", SaveToFile);
             var SaveToFilePath = Server.MapPath(SaveToFile);
             var unzipResult = FileHelper.UnZipFile(SaveToFilePath, Server.MapPath("/"));
             if (!unzipResult.Successful)

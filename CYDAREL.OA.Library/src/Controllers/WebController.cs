@@ -173,7 +173,7 @@ namespace CYDAREL.OA.Library.Controllers
         public void LogOut()
         {
             UserHelper.LogOut();
-            Response.Write(string.Format("<script>parent.location.href=\"/Main/Login/{0}\";</script>", HttpUtility.JavaScriptStringEncode(Convert.ToString(UserHelper.LoginType))));
+            Response.Write(string.Format("<script>parent.location.href=\"/Main/Login/{0}\";</script>", HttpUtility.JavaScriptStringEncode(UserHelper.LoginType)));
         }
         public ActionResult Login(string id)
         {

@@ -110,7 +110,7 @@ namespace CYDAREL.OA.Library.Helpers
             }
 
             // Called only for its side effect of creating and storing the query in the session.
-            CommonQuery query = GetCurrentQuery(pTableName);
+            GetCurrentQuery(pTableName);
 
             result.Successful = true;
             return result;

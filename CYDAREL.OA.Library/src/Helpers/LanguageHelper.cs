@@ -150,7 +150,7 @@ namespace CYDAREL.OA.Library.Helpers
                 {
                     //先取从URL传递过来的参数
                     if (HttpContext.Current.Request["Lang"] != null)
-                        lang = HttpContext.Current.Request["Lang"].ToString();
+                        lang = HttpContext.Current.Request["Lang"];
                     else
                     {
                         //取Cookies
@@ -158,7 +158,7 @@ namespace CYDAREL.OA.Library.Helpers
                             lang = HttpContext.Current.Request.Cookies["Lang"].Value.ToString();
                         else if (HttpContext.Current.Request.UserLanguages != null && HttpContext.Current.Request.UserLanguages.Length > 0)
                         {
-                            var clientLang = HttpContext.Current.Request.UserLanguages[0].ToString(); //取最先检测到的语言
+                            var clientLang = HttpContext.Current.Request.UserLanguages[0]; //取最先检测到的语言
                             // Browser languages such as "zh-CN" must match a language name exactly
                             // after lower-casing; quality suffixes like ";q=0.8" prevent a match.
                             if (SysLanguageList != null && SysLanguageList.FirstOrDefault(o => o.Name == clientLang.ToLower()) != null)
@@ -214,7 +214,7 @@ namespace CYDAREL.OA.Library.Helpers
                         lang = HttpContext.Current.Request.Cookies["Lang"].Value.ToString();
                     else if (HttpContext.Current.Request.UserLanguages!=null && HttpContext.Current.Request.UserLanguages.Length > 0)
                     {
-                        lang = HttpContext.Current.Request.UserLanguages[0].ToString();
+                        lang = HttpContext.Current.Request.UserLanguages[0];
                     }
                 }
             }

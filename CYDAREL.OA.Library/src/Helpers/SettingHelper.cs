@@ -116,7 +116,7 @@ namespace CYDAREL.OA.Library.Helpers
             try
             {
                 // Only the message is kept; every other column is left empty.
-                var result = BLLFactory.BF.SysErrorLogBLL.Add(0, message, "","", "", "", "");
+                BLLFactory.BF.SysErrorLogBLL.Add(0, message, "","", "", "", "");
             }
             catch (Exception)
             {

@@ -147,7 +147,7 @@ namespace CYDAREL.OA.Library.Helpers
                         //验证日期类型
                         try
                         {
-                            DateTime tm = DateTime.Parse(value);
+                            DateTime.Parse(value);
                         }
                         catch
                         {
