@@ -54,12 +54,12 @@ namespace CYDAREL.OA.Library.Helpers
         /// <returns>列表</returns>
         public static List<SysClassCode> GetClassCodeList(string pMainCode, string sel)
         {
-            var o = GetClassCodeList(pMainCode);
+            var list = GetClassCodeList(pMainCode);
             // The placeholder item has an empty ClassCode so that a form posting it back sends an
             // empty value.
             SysClassCode code = new SysClassCode { ClassCode = "", ClassName = sel, MainCode = pMainCode };
-            o.Insert(0, code);
-            return o;
+            list.Insert(0, code);
+            return list;
         }
 
         /// <summary>

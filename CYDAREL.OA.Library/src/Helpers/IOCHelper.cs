@@ -37,9 +37,9 @@ namespace CYDAREL.OA.Library.Helpers
         public static T ResolveService<T>()
         {
             //先构建出来一个容器供用户使用
-            IContainer _container = GetContainer();
+            IContainer container = GetContainer();
             //动态创建传入的服务类型的实例并返回实例
-            return _container.Resolve<T>();
+            return container.Resolve<T>();
         }
     }
 }

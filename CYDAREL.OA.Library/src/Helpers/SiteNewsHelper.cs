@@ -54,9 +54,9 @@ namespace CYDAREL.OA.Library.Helpers
         public static List<SiteNew> GetNewsListByCategoryId(string cId, int top, long? spaceId = null)
         {
             List<SiteNew> Records = new List<SiteNew>();
-            var data = BLLFactory.BF.Context;
+            var context = BLLFactory.BF.Context;
             // Pinned news comes first, then the newest, capped at top rows.
-            Records = data.SiteNews.Where(o => o.CategoryId == cId && (spaceId==null || o.SpaceId == spaceId)).OrderByDescending(o => o.OnTop).ThenByDescending(o => o.PubTime).Take(top).ToList();
+            Records = context.SiteNews.Where(o => o.CategoryId == cId && (spaceId==null || o.SpaceId == spaceId)).OrderByDescending(o => o.OnTop).ThenByDescending(o => o.PubTime).Take(top).ToList();
             return Records;
         }
 
@@ -66,7 +66,7 @@ namespace CYDAREL.OA.Library.Helpers
         public static List<SiteNew> GetMultiCategoryNews(string parentId, int top, long? spaceId = null)
         {
             List<SiteNew> Records = new List<SiteNew>();
-            var data = BLLFactory.BF.Context;
+            var context = BLLFactory.BF.Context;
             // Only four-character codes under the two-character parent are treated as
             // subcategories.
             List<SiteNewsCategory> cList = CacheHelper.NewsCategoryList.Where(o => o.CategoryId.Length == 4 && o.CategoryId.Substring(0, 2) == parentId && (spaceId == null || o.SpaceId == spaceId)).ToList();
@@ -76,7 +76,7 @@ namespace CYDAREL.OA.Library.Helpers
                 string cId = item.CategoryId;
                 // Each subcategory contributes up to top items, so the result can hold top ×
                 // subcategory count rows.
-                Records.AddRange(data.SiteNews.Where(o => o.CategoryId == cId).OrderByDescending(o => o.PubTime).Take(top).ToList());
+                Records.AddRange(context.SiteNews.Where(o => o.CategoryId == cId).OrderByDescending(o => o.PubTime).Take(top).ToList());
             }
             return Records;
         }
@@ -86,8 +86,8 @@ namespace CYDAREL.OA.Library.Helpers
         /// </summary>
         public static SiteNew GetNewsById(long? id, int readcount=0)
         {
-            var data = BLLFactory.BF.Context;
-            var model = data.SiteNews.FirstOrDefault(o => o.Id == id);
+            var context = BLLFactory.BF.Context;
+            var model = context.SiteNews.FirstOrDefault(o => o.Id == id);
             if (model == null)
                 model = new SiteNew() { Title = "没有查询到相关数据" };
            
@@ -96,7 +96,7 @@ namespace CYDAREL.OA.Library.Helpers
                 // A null ReadCount counts as 0; with readcount 1 a value of 5 becomes 6 and is
                 // saved right away.
                 model.ReadCount = (model.ReadCount ?? 0) + readcount;
-                data.SaveChanges();
+                context.SaveChanges();
             }
             
             return model;
