@@ -229,7 +229,7 @@ namespace CYDAREL.OA.Library.Controllers
         }
         #endregion
 
-        #region 后天管理员重置用户密码
+        #region 后台管理员重置用户密码
 
         public ActionResult SysUserResetPassword(long? Id)
         {
