@@ -99,12 +99,12 @@ namespace CYDAREL.OA.Library.Helpers
 
             }
         }
-        public static void WriteLog(Exception ex, string todo)
+        public static void WriteLog(Exception ex, string operation)
         {
             try
             {
                 BLLFactory.BF.SysErrorLogBLL.Add(0, ex.Message,
-                    ex.Source, "", todo, ex.TargetSite.Name, ex.StackTrace);
+                    ex.Source, "", operation, ex.TargetSite.Name, ex.StackTrace);
             }
             catch
             {
