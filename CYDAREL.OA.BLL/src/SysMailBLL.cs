@@ -168,7 +168,7 @@ namespace CYDAREL.OA.BLL
                         item.IsFinish = false;
                         item.Visible = true;
                         // New recipients start unread, unfinished, visible, with DealStatus 0.
-                        item.DealStatus = 0;
+                        item.DealStatus = (byte)MailDealStatus.未处理;
                         entity.SysMailUsers.Add(item);
                     }
                 }
@@ -373,7 +373,7 @@ namespace CYDAREL.OA.BLL
 
             // FinishStatus 0 means no recipient has finished yet. Once anyone has acted on the
             // mail, only a caller with pUserId 0 can delete it.
-            if (entity.FinishStatus != 0 && pUserId != 0)
+            if (entity.FinishStatus != (byte)MailFinishStatus.未执行 && pUserId != 0)
             {
                 result.Message = "不能删除已经有人执行的邮件";
                 return result;
@@ -515,8 +515,8 @@ namespace CYDAREL.OA.BLL
             // The current recipient was already set to IsFinish = true above, so it counts as
             // done. Status 1 means some recipients are still pending; 2 means all have finished.
             if (sysMail.SysMailUsers.Count(o => o.IsFinish == false) > 0) 
-                sysMail.FinishStatus = 1;
-            else sysMail.FinishStatus = 2;
+                sysMail.FinishStatus = (byte)MailFinishStatus.部分执行;
+            else sysMail.FinishStatus = (byte)MailFinishStatus.完全执行;
 
             this.SaveContext();
             outResult.Successful = true;

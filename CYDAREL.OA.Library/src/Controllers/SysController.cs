@@ -945,7 +945,7 @@ namespace CYDAREL.OA.Library.Controllers
             SysMail entity = new SysMail();
             UpdateModel(entity, Request.Form.AllKeys);
             entity.UserId = CurrentUserId;
-            entity.FinishStatus = 0;
+            entity.FinishStatus = (byte)MailFinishStatus.未执行;
             entity.Visible = true;
             if (entity.IsSent == false)
             {
